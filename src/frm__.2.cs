@@ -1,0 +1,93 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace 食品成分表
+{
+    public partial class frm表示 : Form
+    {
+
+        System.Data.OleDb.OleDbConnection LocalCn = new System.Data.OleDb.OleDbConnection();
+
+        public frm表示()
+        {
+            InitializeComponent();
+        }
+
+
+        private void frm表示_Load(object sender, EventArgs e)
+        {
+
+            string Fカ情 = "";
+
+            LocalCn.ConnectionString = frmMain.str接続文字列 + "食品.mdb";
+            LocalCn.Open();
+            System.Data.OleDb.OleDbDataAdapter da10;
+            DataSet DS10 = new DataSet("フォーム");
+
+            da10 = new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm表示'", LocalCn);
+            da10.Fill(DS10, "フォーム");
+            DataTable DT10 = DS10.Tables["フォーム"];
+
+            // When no saved row exists, Rows[0] throws and the default position and size are used
+            // instead.
+            try { Fカ情 = DT10.Rows[0]["XYWH"].ToString(); } catch { Fカ情 = "100/100/705/280"; }
+
+
+            this.Left = Convert.ToInt32(frmMain.FnPickUp(Fカ情, "/", 1));
+            this.Top = Convert.ToInt32(frmMain.FnPickUp(Fカ情, "/", 2));
+            this.Width = Convert.ToInt32(frmMain.FnPickUp(Fカ情, "/", 3));
+            this.Height = Convert.ToInt32(frmMain.FnPickUp(Fカ情, "/", 4));
+
+
+            lbl表示.Text = frmMain.pv表示;
+
+ 
+            LocalCn.Close();
+        }
+
+        private void frm表示_FormClosing(object sender, FormClosingEventArgs e)
+        {
+
+            string m情報;
+
+            // Only the position is saved. Width and height are always written as 705 and 280, so a
+            // form at 120,80 stores "120/80/705/280".
+            m情報 = Left.ToString() + "/" + Top.ToString() + "/705/280";
+
+            LocalCn.ConnectionString = frmMain.str接続文字列 + "食品.mdb";
+            LocalCn.Open();
+
+            System.Data.OleDb.OleDbCommandBuilder cb3;
+            System.Data.OleDb.OleDbDataAdapter da3;
+            DataSet DS3 = new DataSet("フォーム");
+
+            da3 = new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm表示'", LocalCn);
+            da3.Fill(DS3, "フォーム");
+            DataTable DT3 = DS3.Tables["フォーム"];
+
+            try
+            {
+                // When no saved row exists, this throws and only the message is shown.
+                DT3.Rows[0]["XYWH"] = m情報;
+
+                // The builder supplies the UPDATE command that Update needs. Without it the
+                // changed row cannot be written back.
+                cb3 = new System.Data.OleDb.OleDbCommandBuilder(da3);
+                da3.Update(DS3, "フォーム");
+            }
+            catch
+            { MessageBox.Show("このフォームの位置情報を保存できませんでした"); }
+
+            LocalCn.Close();
+
+
+        }
+
+        private void btn終了_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+    }
+}
