@@ -125,6 +125,7 @@ namespace 食品成分表
             this.Controls.Add(this.lbl説明1);
             this.Name = "frmメッセージ_処理説明";
             this.Text = "説明";
+            this.FormClosing += new global::System.Windows.Forms.FormClosingEventHandler(this.frmメッセージ_FormClosing);
             this.Load += new global::System.EventHandler(this.frmメッセージ_処理説明_Load);
             this.ResumeLayout(false);
 
