@@ -166,10 +166,7 @@ namespace 食品成分表
                     }
                     else
                     {
-                        // Each skip advances one character past the found delimiter, so a
-                        // delimiter longer than one character is handled correctly only for field
-                        // 1, which needs no skip.
-                        str残り = str残り.Substring(int位置 + 1, str残り.Length - int位置 - 1);
+                        str残り = str残り.Substring(int位置 + str区切り文字.Length, str残り.Length - int位置 - str区切り文字.Length);
                         str結果 = str残り;
                     }
                 }

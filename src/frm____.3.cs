@@ -345,7 +345,7 @@ namespace 食品成分表
             if (frmMain.pv中分類[z, 0] != "")
             {
                 lblタイトル2.Text = "中分類";
-                int lblMax = frmMain.Fn個数(frmMain.pv中分類[z, 0], "/");
+                int lblMax = frmMain.Fn個数(frmMain.pv中分類[z, 0], "/") + 1;
                 for (int i = 1; i <= lblMax; i++)
                 {
                     btn中分類[i].Visible = true;
@@ -485,9 +485,9 @@ namespace 食品成分表
             int z = Convert.ToInt32(((Button)sender).Name.Replace("btn保存", ""));
 
             // The choice is blocked only when the user answers No. Yes goes on to save.
-            if (frmMain.pv選択中成分s == "/")
+            if (frmMain.pv選択中食品s == "/")
             {
-                DialogResult r = MessageBox.Show("選択中の成分は 全くありません" + "\r\n" + "\r\n" + "このまま保存しますか ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+                DialogResult r = MessageBox.Show("選択中の食品は 全くありません" + "\r\n" + "\r\n" + "このまま保存しますか ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
                 if (r == DialogResult.No)
                 {
                     return;

@@ -23,10 +23,12 @@ namespace 食品成分表.Tests
         static readonly BlockingCollection<Action> 仕事 = new BlockingCollection<Action>();
         static readonly Queue<Action<Form>> 応答 = new Queue<Action<Form>>();
         static readonly HashSet<Form> 応答済 = new HashSet<Form>();
+        static readonly HashSet<Form> 見た画面 = new HashSet<Form>();
         static System.Windows.Forms.Timer 見張り;
         public static readonly List<string> 記録 = new List<string>();
         static readonly List<Exception> 画面の例外 = new List<Exception>();
         public static bool 使用法を閉じる = true;
+        public static string[] 通知 => 記録.Where(x => !x.StartsWith("frm")).ToArray();
         public static string Db => Path.Combine(frmMain.GetAppPath(), "食品.mdb");
 
         static 画面()
@@ -50,11 +52,14 @@ namespace 食品成分表.Tests
                     if (画面の例外.Count > 0) ExceptionDispatchInfo.Capture(画面の例外[0]).Throw();
                     Assert.True(応答.Count == 0, "使われなかった応答: " + 応答.Count + "\n" + string.Join("\n", 記録));
                 }
-                catch (Exception e) { 例外 = e; }
+                catch (Exception e) { 例外 = 画面の例外.FirstOrDefault() ?? e; }
                 finally
                 {
                     応答.Clear();
                     foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) { f.Close(); f.Dispose(); }
+                    // Forms left to Mono's finalizer can fail there and end the run, so each is disposed here
+                    foreach (Form f in 見た画面) f.Dispose();
+                    見た画面.Clear();
                     終了.Set();
                 }
             });
@@ -86,10 +91,13 @@ namespace 食品成分表.Tests
 
         static void Fn見張る()
         {
-            応答済.RemoveWhere(f => !f.Visible);
             Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !応答済.Contains(x));
             if (f == null) return;
             応答済.Add(f);
+            見た画面.Add(f);
+            EventHandler 隠れた = null;
+            隠れた = (s, e) => { if (!f.Visible) { 応答済.Remove(f); f.VisibleChanged -= 隠れた; } };
+            f.VisibleChanged += 隠れた;
             string 文 = Fn文(f);
             記録.Add(文);
             Action<Form> a;
@@ -98,7 +106,15 @@ namespace 食品成分表.Tests
             else { 記録.Add("(想定外)"); a = x => x.DialogResult = DialogResult.Cancel; }
             f.BeginInvoke((Action)(() =>
             {
-                try { a(f); }
+                try
+                {
+                    // as a user does, act once the dialog is active (a reshown dialog may never be)
+                    DateTime t = DateTime.Now.AddSeconds(2);
+                    待つ(() => Form.ActiveForm == f || DateTime.Now > t);
+                    t = DateTime.Now.AddMilliseconds(200);
+                    待つ(() => DateTime.Now > t);
+                    a(f);
+                }
                 catch (Exception e) { 画面の例外.Add(e); f.Close(); }
             }));
         }
@@ -128,6 +144,7 @@ namespace 食品成分表.Tests
         public static void 押す(object 画面, string 名前)
         {
             Control c = 部品<Control>(画面, 名前);
+            Assert.True(c.Enabled && c.Visible, 名前 + " は押せません");
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
