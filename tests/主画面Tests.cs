@@ -230,6 +230,8 @@ namespace 食品成分表.Tests
                 Assert.NotEqual(先頭, 文字(m, "lbl食品名1"));
                 押す(m, "lbl処理1");
                 Assert.Equal("/23/58/59/38/35/49/65/63/", 行("SELECT 表示食品s FROM 食品セット WHERE セット名 = '朝ごはん'").Single());
+                押す(m, "btn更新");
+                Assert.Equal("1～8 / 8", 文字(m, "lbl食品数"));
             });
         }
 
