@@ -265,6 +265,7 @@ namespace 食品成分表
 
                 frm食品一覧 フォーム3 = new frm食品一覧();
                 フォーム3.ShowDialog();
+                frm食品と成分_Activated(sender, e);
 
                 frmMain.pv食品セットどちら = "マイセット";
             }
@@ -381,6 +382,7 @@ namespace 食品成分表
                 frmMain.pv状況_メッセージ = "食品結合後";
                 frmメッセージ_処理説明 フォーム3 = new frmメッセージ_処理説明();
                 フォーム3.ShowDialog();
+                frm食品と成分_Activated(sender, e);
             }
 
             // セット名 核選択してから ==>> 「分割」
@@ -417,6 +419,7 @@ namespace 食品成分表
                 frmMain.pv食品or成分 = "食品";
                 frm分割 フォーム6 = new frm分割();
                 フォーム6.ShowDialog();
+                frm食品と成分_Activated(sender, e);
             }
 
             //セット名を選択 して「削除」 を押すと ==>> 削除
@@ -646,6 +649,7 @@ namespace 食品成分表
 
                 frm食品一覧 フォーム3 = new frm食品一覧();
                 フォーム3.ShowDialog();
+                frm食品と成分_Activated(sender, e);
 
                 frmMain.pv食品セットどちら = "マイセット";
 
@@ -751,6 +755,7 @@ namespace 食品成分表
 
                 frm成分一覧 フォーム4 = new frm成分一覧();
                 フォーム4.ShowDialog();
+                frm食品と成分_Activated(sender, e);
             }
 
             //「結合」を押したら ==> 結合したい成分セット名を２回 選択
@@ -852,6 +857,7 @@ namespace 食品成分表
                 frmMain.pv状況_メッセージ = "成分結合後";
                 frmメッセージ_処理説明 フォーム3 = new frmメッセージ_処理説明();
                 フォーム3.ShowDialog();
+                frm食品と成分_Activated(sender, e);
             }
 
             // セット名を選択してから ==>> 「分割」
@@ -893,6 +899,7 @@ namespace 食品成分表
                 frmMain.pv食品or成分 = "成分";
                 frm分割 フォーム6 = new frm分割();
                 フォーム6.ShowDialog();
+                frm食品と成分_Activated(sender, e);
             }
 
             // セット名を選択して「削除」を押すと ==>> 削除
@@ -1109,6 +1116,7 @@ namespace 食品成分表
 
                 frm成分一覧 フォーム4 = new frm成分一覧();
                 フォーム4.ShowDialog();
+                frm食品と成分_Activated(sender, e);
             }
         }
 

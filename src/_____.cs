@@ -479,6 +479,7 @@ namespace 食品成分表
 
                 frm別名保存 FRM = new frm別名保存();
                 FRM.ShowDialog();
+                frm成分一覧_Activated(sender, e);
 
                 aCn.Close();//ここは本当は 別名で保存のフォームで処理すべき。またビットがMDBだったときに途中でCloseしてるので、それ用に・・・
             }

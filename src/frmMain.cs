@@ -1607,6 +1607,7 @@ namespace 食品成分表
 
             frm食品と成分 frm食品と成分 = new frm食品と成分();
             frm食品と成分.ShowDialog();
+            sr現在選択中セット表示();
         }
 
         private void btn頁_Click(object sender, EventArgs e)
@@ -1787,30 +1788,35 @@ namespace 食品成分表
                 }
                 else
                 {
-                    str消去作業中or順番作業中 = "順番作業中";
                     System.Windows.Forms.Label 配列a = (System.Windows.Forms.Label)sender;
 
                     int i = Convert.ToInt32(配列a.Name.Replace("lbl順番", ""));
 
 
                     //  ////// //// ////// //// ////// //// ////// クリックされた列の成分を、順番の基準とする
-                    int順基準成分N = System.Convert.ToInt32(FnPickUp(pv被選択成分s, "/", int列開始N + (i - 1) + 1));
+                    //  (中止した時と空の列では、作業と基準の成分を元のままにする)
+                    int int基準成分N;
 
+                    if (int.TryParse(FnPickUp(pv被選択成分s, "/", int列開始N + (i - 1) + 1), out int基準成分N) == false)
+                    {
+                    }
                     //  ////// //// ////// //// ////// //// ////// 並び替えに意味のない成分は中止する
-                    if (int順基準成分N == 1 || int順基準成分N == 2 || int順基準成分N == 4)
+                    else if (int基準成分N == 1 || int基準成分N == 2 || int基準成分N == 4)
                     {
                         MessageBox.Show("意味のない " + System.Convert.ToChar(39) + "並び替え" + System.Convert.ToChar(39) + " なので中止します");
                     }
-                    else if (180 <= int順基準成分N && int順基準成分N <= 183)
+                    else if (180 <= int基準成分N && int基準成分N <= 183)
                     {
                         MessageBox.Show("" + System.Convert.ToChar(39) + "並び替え" + System.Convert.ToChar(39) + " が できない or 意味が少ない ので中止します");
                     }
-                    else if (pv備考s.Contains("/" + int順基準成分N + "/") == true)
+                    else if (pv備考s.Contains("/" + int基準成分N + "/") == true)
                     {
                         MessageBox.Show("" + System.Convert.ToChar(39) + "並び替え" + System.Convert.ToChar(39) + " が できない or 意味が少ない ので中止します");
                     }
                     else
                     {
+                        str消去作業中or順番作業中 = "順番作業中";
+                        int順基準成分N = int基準成分N;
                         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
                         // Only one column may carry a sort mark at a time.

@@ -342,13 +342,14 @@ namespace 食品成分表
             sr初期化_Label();
             // Paging moves by one full screen of 45 items; the display routine then bounds the
             // start and shows at most 45 from it.
-            if (I == 1) int開始N -= 45;
-            else if (I == 2) int開始N += 45;
+            int FROM = int開始N;
+            if (I == 1) FROM -= 45;
+            else if (I == 2) FROM += 45;
 
 
 
-            if (frmMain.pv食品or成分 == "食品") sr食品名表示(int開始N);
-            else if (frmMain.pv食品or成分 == "成分") sr成分名表示(int開始N);
+            if (frmMain.pv食品or成分 == "食品") sr食品名表示(FROM);
+            else if (frmMain.pv食品or成分 == "成分") sr成分名表示(FROM);
 
         }
 

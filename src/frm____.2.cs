@@ -350,12 +350,13 @@ namespace 食品成分表
         private void btn上下_Click(object sender, EventArgs e)
         {
             int aN = System.Convert.ToInt32(((Button)sender).Name.Replace("btn上下", ""));
-            if (aN == 1) int開始N -= 45;
-            else if (aN == 2) int開始N += 45;
+            int FROM = int開始N;
+            if (aN == 1) FROM -= 45;
+            else if (aN == 2) FROM += 45;
 
 
-            if (frmMain.pv食品or成分 == "食品") sr食品名表示(int開始N);
-            else if (frmMain.pv食品or成分 == "成分") sr成分名表示(int開始N);
+            if (frmMain.pv食品or成分 == "食品") sr食品名表示(FROM);
+            else if (frmMain.pv食品or成分 == "成分") sr成分名表示(FROM);
         }
 
         // 食品(成分)名画面 イベント ==================================

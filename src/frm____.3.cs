@@ -403,6 +403,8 @@ namespace 食品成分表
         {
             // クリックしたラベルの name から数を取得
             int z = Convert.ToInt32(((Label)sender).Name.Replace("lbl食品名", ""));
+            // A blank row shows no food, so a click on it does nothing.
+            if (lbl食品名[z].Text == "") return;
 
             bln変更あり = true;
             btn保存1.Enabled = true;
@@ -476,6 +478,7 @@ namespace 食品成分表
 
             frm食品検索 frm2 = new frm食品検索();
             frm2.ShowDialog();
+            frm食品一覧_Activated(sender, e);
 
             aCn.Close();
         }
@@ -531,6 +534,7 @@ namespace 食品成分表
                 frmMain.pv別名保存 = "食品";
                 frm別名保存 frm13 = new frm別名保存();
                 frm13.ShowDialog();
+                frm食品一覧_Activated(sender, e);
             }
             aCn.Close();
         }

@@ -326,6 +326,8 @@ namespace 食品成分表
         private void btn食品名_Click( object sender , EventArgs e )
         {
             int intN = Convert.ToInt32( ( (Button)sender ).Name.Replace( "btn食品名" , "" ) );
+            // A blank row shows no food, so a click on it does nothing.
+            if ( btn食品名[ intN ].Text == "" ) return;
             // Any click counts as a change, even one that is undone, so closing always gives the
             // unsaved notice afterwards.
             bln食品セット変更 = true;

@@ -269,6 +269,7 @@ namespace 食品成分表
                 MessageBox.Show("保存しました");
 
                 frmMain.pv食品セット名 = txtセット名.Text;
+                frmMain.pv食品セットどちら = "マイセット";
                 frmMain.pv被選択食品s = frmMain.pv選択中食品s;
                 // Fn個数 counts the "/"-separated pieces, and one is subtracted. For example,
                 // "a/b/c/" presumably gives 4 pieces and 3 items, if the trailing separator counts

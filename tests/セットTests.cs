@@ -28,16 +28,18 @@ namespace 食品成分表.Tests
             実行(() =>
             {
                 frmMain m = 起動();
-                string 編集中 = "";
+                string 編集中 = "", 表示中 = "";
                 選択画面(m, f =>
                 {
                     入れる(f, "txt食品新セット名", "お弁当"); Enter(f, "txt食品新セット名");
                     入れる(f, "txt成分新セット名", "わたしの成分"); 押す(f, "btn成分セット11");
+                    表示中 = 部品<Label>(f, "lbl食品").Text + "|" + 部品<Label>(f, "lbl成分").Text;
                 },
                 g => { 編集中 = 部品<Label>(g, "lblセット名").Text; 押す(g, "btn保存2"); 押す(g, "btn閉"); },
                 答(DialogResult.No),
                 g => { 編集中 += "|" + 部品<Label>(g, "lblセット名").Text; 押す(g, "btn閉"); });
                 Assert.Equal("お弁当|わたしの成分", 編集中);
+                Assert.Equal("お弁当|わたしの成分", 表示中);
                 Assert.Equal("/", セット("食品セット", "お弁当"));
                 Assert.Equal("/", セット("成分セット", "わたしの成分"));
                 Assert.Contains(記録, x => x.Contains("新しい食品セットを作りました"));
@@ -91,12 +93,15 @@ namespace 食品成分表.Tests
             {
                 frmMain m = 起動();
                 string 説明 = "";
+                bool 一覧にある = false;
                 選択画面(m, f =>
                 {
                     選ぶ(f, "listBox1", "朝ごはん"); 押す(f, "btn食品セット3");
                     選ぶ(f, "listBox1", "夕ごはん"); 押す(f, "btn食品セット3");
+                    一覧にある = 部品<ListBox>(f, "listBox1").Items.Contains("朝ごはん＋夕ごはん");
                 }, OK, OK, g => { 説明 = 部品<Label>(g, "lbl説明3").Text; 押す(g, "btn閉"); });
                 Assert.Equal("結合後の名前は   朝ごはん＋夕ごはん   です", 説明);
+                Assert.True(一覧にある);
                 Assert.Equal("/11/23/58/59/38/35/49/65/63/52/43/34/56/19/28/64/22/50/", セット("食品セット", "朝ごはん＋夕ごはん"));
             });
         }
@@ -107,8 +112,14 @@ namespace 食品成分表.Tests
             実行(() =>
             {
                 frmMain m = 起動();
-                選択画面(m, f => { 選ぶ(f, "listBox1", "朝ごはん"); 押す(f, "btn食品セット1"); 押す(f, "btn食品セット4"); },
+                string 表示中 = null;
+                選択画面(m, f =>
+                {
+                    選ぶ(f, "listBox1", "朝ごはん"); 押す(f, "btn食品セット1"); 押す(f, "btn食品セット4");
+                    表示中 = 部品<Label>(f, "lbl食品").Text + "|" + string.Join("/", 部品<ListBox>(f, "listBox1").Items.Cast<object>());
+                },
                     g => { 押す(g, "lbl副3"); 押す(g, "lbl副5"); 押す(g, "lbl分割"); }, OK, OK, OK);
+                Assert.Equal("|夕ごはん/朝ごはん/朝ごはん_(1)/朝ごはん_(2)", 表示中);
                 Assert.StartsWith("既に分割位置が別に指定されています", 通知[0]);
                 Assert.Equal("/11/23/58/59/38/", セット("食品セット", "朝ごはん_(1)"));
                 Assert.Equal("/35/49/65/63/", セット("食品セット", "朝ごはん_(2)"));
@@ -125,8 +136,9 @@ namespace 食品成分表.Tests
                 frmMain m = 起動();
                 string 頁 = "";
                 選択画面(m, f => { 選ぶ(f, "listBox4", "ミネラルとビタミン"); 押す(f, "btn成分セット4"); },
-                    g => { 押す(g, "btn上下2"); 頁 = 部品<Label>(g, "lbl候補数").Text; 押す(g, "lbl副2"); 押す(g, "lbl分割"); }, OK, OK);
+                    g => { 押す(g, "btn上下2"); 押す(g, "btn上下2"); 頁 = 部品<Label>(g, "lbl候補数").Text; 押す(g, "lbl副2"); 押す(g, "lbl分割"); }, OK, OK, OK);
                 Assert.Equal("46～49 / 49", 頁);
+                Assert.Equal("これより後には進めません", 通知[0]);
                 Assert.Equal("/149/150/", セット("成分セット", "ミネラルとビタミン_(2)"));
                 Assert.Equal(47, セット("成分セット", "ミネラルとビタミン_(1)").Count(c => c == '/') - 1);
             });

@@ -81,7 +81,7 @@ namespace 食品成分表.Tests
                 });
                 押す(m, "btn食品と成分");
                 Assert.Equal("01 穀類|三大栄養素", 選択画面の名前);
-                待つ(() => 文字(m, "lbl食品") == "01 穀類" && 文字(m, "lbl成分") == "三大栄養素");
+                Assert.Equal("01 穀類|三大栄養素", 文字(m, "lbl食品") + "|" + 文字(m, "lbl成分"));
                 Assert.Equal("既成セット", frmMain.pv食品セットどちら);
                 Assert.Equal("/3/7/10/16/14/180/181/182/183/", frmMain.pv被選択成分s);
             });
@@ -193,10 +193,25 @@ namespace 食品成分表.Tests
                 答える(OK);
                 押す(m, "lbl順番1");
                 Assert.Equal("349", 値(m, 1, 1));
+            });
+        }
+
+        [Fact]
+        public void 断った列と空の列の順番は何も変えず頁送りと消去ができる()
+        {
+            実行(() =>
+            {
+                frmMain m = 表示();
+                押す(m, "btn頁4");
+                押す(m, "lbl順番5");
+                押す(m, "btn頁1");
                 答える(OK);
                 押す(m, "lbl順番2");
-                Assert.StartsWith("意味のない", 記録.Last());
-                Assert.Equal("349", 値(m, 1, 1));
+                押す(m, "btn頁7");
+                Assert.Equal("2～16 / 16", 文字(m, "lbl食品数"));
+                押す(m, "lbl消去1");
+                Assert.Equal("2～15 / 15", 文字(m, "lbl食品数"));
+                Assert.StartsWith("意味のない", 通知.Single());
             });
         }
 
@@ -253,6 +268,9 @@ namespace 食品成分表.Tests
                 押す(m, "lbl処理2");
                 Assert.Equal("穀類から", 文字(m, "lbl食品"));
                 Assert.Equal("/1/3/4/5/6/7/8/9/10/11/12/13/14/15/16/", 行("SELECT 表示食品s FROM 食品セット WHERE セット名 = '穀類から'").Single());
+                押す(m, "lbl消去1");
+                押す(m, "lbl処理1");
+                Assert.Equal("/3/4/5/6/7/8/9/10/11/12/13/14/15/16/", 行("SELECT 表示食品s FROM 食品セット WHERE セット名 = '穀類から'").Single());
             });
         }
 

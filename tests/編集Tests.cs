@@ -29,6 +29,7 @@ namespace 食品成分表.Tests
                 string[] 見た = new string[5];
                 編集("食品", "朝ごはん", g =>
                 {
+                    押す(g, "lbl食品名1");
                     押す(g, "btn大分類1");
                     見た[0] = string.Join("/", Enumerable.Range(1, 5).Select(i => 部品<Button>(g, "btn中分類" + i)).Where(b => b.Visible).Select(b => b.Text));
                     押す(g, "btn中分類4");
@@ -38,6 +39,7 @@ namespace 食品成分表.Tests
                     見た[2] = 文字(g, "lbl候補数");
                     押す(g, "btn上下4");
                     見た[3] = 文字(g, "lbl候補数");
+                    押す(g, "lbl食品名12");
                     押す(g, "btn上下3");
                     押す(g, "btn保存1");
                     押す(g, "btn閉");
@@ -66,6 +68,7 @@ namespace 食品成分表.Tests
                     押す(g, "btn閉");
                     Assert.True(g.Visible);
                     押す(g, "btn保存2");
+                    説明 += "|" + 文字(g, "lblセット名");
                     押す(g, "btn閉");
                 },
                 h => { 説明 = 文字(h, "lbl説明1"); 押す(h, "btn閉"); },
@@ -73,6 +76,7 @@ namespace 食品成分表.Tests
                 h => { 一覧 = 部品<ListBox>(h, "listBox1").Items.Cast<object>().Select(o => o.ToString()).ToArray(); 部品<TextBox>(h, "txtセット名").Text = "卵なし"; Enter(h, "txtセット名"); 押す(h, "btn閉"); },
                 OK);
                 Assert.StartsWith("左の食品群のボタンをクリックすると", 説明);
+                Assert.EndsWith("|卵なし", 説明);
                 Assert.Equal(new[] { "夕ごはん", "朝ごはん" }, 一覧);
                 Assert.StartsWith("食品セットの 変更 または 作成後、保存されていません", 通知[0]);
                 Assert.Equal("/11/23/59/38/35/49/65/63/", セット("食品セット", "卵なし"));
@@ -89,7 +93,7 @@ namespace 食品成分表.Tests
                 編集("食品", "朝ごはん", g =>
                 {
                     押す(g, "btn検索");
-                    押す(g, "btn保存2");
+                    押す(g, "btn保存1");
                     押す(g, "btn閉");
                 },
                 h =>
@@ -103,11 +107,11 @@ namespace 食品成分表.Tests
                     押す(h, "btn食品名2");
                     部品<TextBox>(h, "txt検索文字").Text = "ぎょうざ";
                     Enter(h, "txt検索文字");
+                    押す(h, "btn食品名10");
                     押す(h, "btn閉");
-                }, OK, OK,
-                h => { 部品<TextBox>(h, "txtセット名").Text = "朝ごはん"; 押す(h, "btn保存"); 押す(h, "btn閉"); }, OK, OK);
+                }, OK, OK);
                 Assert.Equal(new[] { "1～15 / 39", "16～30 / 39", "なす" }, 見た);
-                Assert.Equal(new[] { "該当する食品は見つかりませんでした", "選択した食品は、まだ保存されていません", "既にその名前は使われています。", "保存しました" }, 通知.Select(x => x.Split('\r')[0]));
+                Assert.Equal(new[] { "該当する食品は見つかりませんでした", "選択した食品は、まだ保存されていません" }, 通知.Select(x => x.Split('\r')[0]));
                 Assert.Equal("/11/23/58/59/38/35/49/65/63/36/", セット("食品セット", "朝ごはん"));
             });
         }
@@ -170,12 +174,12 @@ namespace 食品成分表.Tests
                 編集("成分", "ミネラルとビタミン", g => { 元 = frmMain.pv選択中成分s; 押す(g, "btn順序変更"); 押す(g, "btn閉"); },
                     h =>
                     {
-                        押す(h, "btn主1"); 押す(h, "btn上下2");
+                        押す(h, "btn主1"); 押す(h, "btn上下2"); 押す(h, "btn上下2");
                         頁 = 文字(h, "lbl候補数");
                         押す(h, "lbl副4");
                         押す(h, "lbl順序変更保存");
                         押す(h, "btn閉");
-                    });
+                    }, OK);
                 Assert.Equal("46～49 / 49", 頁);
                 Assert.Equal(元.Replace("/19/", "/") + "19/", セット("成分セット", "ミネラルとビタミン"));
             });
@@ -186,7 +190,8 @@ namespace 食品成分表.Tests
         {
             実行(() =>
             {
-                編集("成分", "三大栄養素", g => { 押す(g, "btn保存2"); 押す(g, "btn閉"); },
+                string 名前 = "";
+                編集("成分", "三大栄養素", g => { 押す(g, "btn保存2"); 名前 = 文字(g, "lblセット名"); 押す(g, "btn閉"); },
                     h =>
                     {
                         部品<TextBox>(h, "txtセット名").Text = "ミネラルとビタミン";
@@ -196,6 +201,7 @@ namespace 食品成分表.Tests
                     }, 取消, OK, OK);
                 Assert.Equal(new[] { "既にその名前は使われています。", "既にその名前は使われています。", "保存しました" }, 通知.Select(x => x.Split('\r')[0]));
                 Assert.Equal("/3/7/10/16/14/180/181/182/183/", セット("成分セット", "ミネラルとビタミン"));
+                Assert.Equal("ミネラルとビタミン", 名前);
             });
         }
 
