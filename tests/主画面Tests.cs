@@ -96,7 +96,7 @@ namespace 食品成分表.Tests
                 Assert.Equal("こむぎ", 文字(m, "lbl食品名1"));
                 Assert.Equal("穀類", 文字(m, "lbl大分類1"));
                 Assert.Equal("エネルギー", 文字(m, "lbl成分名1"));
-                Assert.Equal("kcal", 文字(m, "lbl単位1"));
+                Assert.Equal("kcal|ビタミンA μg", 文字(m, "lbl単位1") + "|" + 文字(m, "lbl成分名12") + " " + 文字(m, "lbl単位12"));
                 Assert.Equal("蛋白質", 文字(m, "lblカテゴリー3"));
                 Assert.Equal(System.Drawing.Color.FromArgb(255, 220, 220), 部品<Label>(m, "lblカテゴリー3").BackColor);
                 Assert.Equal("349", 値(m, 1, 1));
