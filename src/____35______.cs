@@ -274,7 +274,9 @@ namespace 食品成分表
             //                   そして、もう一度「結合」
             if (Ind == 3)
             {
-                string strセット名;
+                // The name is taken before the confirmation, whose closing reactivates this form
+                // and refills the lists.
+                string strセット名 = listBox1.SelectedItem.ToString();
 
                 // The confirmation appears only on the first of the two merge clicks.
                 if (int食品結合ボタン押下回数 == 0)
@@ -284,7 +286,6 @@ namespace 食品成分表
                         return;
                 }
 
-                strセット名 = listBox1.SelectedItem.ToString();
                 string[] str食品かず = new string[3];
 
                 // First click: remember the first set and return, so the user can pick the second
@@ -312,6 +313,13 @@ namespace 食品成分表
 
                     // Reset before the database work, so the next merge click starts a new pair.
                     int食品結合ボタン押下回数 = 0;
+                }
+
+                // A merged name already in my sets is refused, since the sets are found by name.
+                if (listBox1.Items.Contains(str食品結合セット名[1] + "＋" + str食品結合セット名[2]))
+                {
+                    MessageBox.Show("既にその名前は使われています。\r\n\r\n" + str食品結合セット名[1] + "＋" + str食品結合セット名[2] + " の名前を変更してから、結合して下さい");
+                    return;
                 }
 
                 aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
@@ -554,6 +562,13 @@ namespace 食品成分表
 
                 string strセット名 = listBox2.SelectedItem.ToString();
 
+                // A copy under a name already in my sets is refused, since the sets are found by name.
+                if (listBox1.Items.Contains(strセット名))
+                {
+                    MessageBox.Show("既にその名前は使われています。");
+                    return;
+                }
+
                 aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb"; ;
                 aCn.Open();
                 OleDbDataAdapter tbl = new OleDbDataAdapter("SELECT * FROM 食品セット0 WHERE セット名 = ?", aCn);
@@ -762,7 +777,9 @@ namespace 食品成分表
             //                   そして、もう一度「結合」
             if (Ind == 3)
             {
-                string strセット名;
+                // The name is taken before the confirmation, whose closing reactivates this form
+                // and refills the lists.
+                string strセット名 = listBox4.SelectedItem.ToString();
 
                 if (int成分結合ボタン押下回数 == 0)
                 {
@@ -771,7 +788,6 @@ namespace 食品成分表
                         return;
                 }
 
-                strセット名 = listBox4.SelectedItem.ToString();
                 string[] str成分かず = new string[3];
 
                 // First merge click only records the first set and returns.
@@ -795,6 +811,13 @@ namespace 食品成分表
 
                     // Reset before the database work, so the next merge starts over.
                     int成分結合ボタン押下回数 = 0;
+                }
+
+                // A merged name already in my sets is refused, since the sets are found by name.
+                if (listBox4.Items.Contains(str成分結合セット名[1] + "＋" + str成分結合セット名[2]))
+                {
+                    MessageBox.Show("既にその名前は使われています。\r\n\r\n" + str成分結合セット名[1] + "＋" + str成分結合セット名[2] + " の名前を変更してから、結合して下さい");
+                    return;
                 }
 
                 aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
@@ -1025,6 +1048,13 @@ namespace 食品成分表
             if (Ind == 8)
             {
                 string strセット名 = listBox3.SelectedItem.ToString();
+
+                // A copy under a name already in my sets is refused, since the sets are found by name.
+                if (listBox4.Items.Contains(strセット名))
+                {
+                    MessageBox.Show("既にその名前は使われています。");
+                    return;
+                }
 
                 aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
                 aCn.Open();

@@ -428,7 +428,8 @@ namespace 食品成分表
                 }
             }
 
-            bln変更あり = false;
+            // The unsaved-change flag is cleared once the set is written: below after the
+            // overwrite, by frm別名保存 after a save under a name.
             btn保存1.Enabled = false;
 
             // aCn is a shared field, and calling Open on it while already open throws, so every
@@ -448,8 +449,7 @@ namespace 食品成分表
 
                 DataTable dt2 = ds2.Tables["成分セット"];
 
-                // With no matching row nothing is written, but the changed flag has already been
-                // cleared above.
+                // With no matching row nothing is written, and the changed flag stays set.
                 if (dt2.Rows.Count == 0)//これは プログラムの不具合でしか発生しない
                 {
                     MessageBox.Show("プログラムの不具合かも知れませんが、上書きすべきデータが、データベースに存在しません。" + "\r\n\r\n" +
@@ -468,6 +468,7 @@ namespace 食品成分表
                     OleDbCommandBuilder cmdbuilder;//入れないとアップデートできない。わからないけどそういう事だ
                     cmdbuilder = new OleDbCommandBuilder(da2);
                     da2.Update(ds2, "成分セット");
+                    bln変更あり = false;
 
                     aCn.Close();//上書き
                 }

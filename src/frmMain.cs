@@ -1189,8 +1189,9 @@ namespace 食品成分表
                     sr現在選択中セット表示();
 
                     // The start is clamped into the list. A start past the end shows only the last
-                    // item, which keeps the next-page buttons from running off the end.
-                    if (行FROM < 0)
+                    // item, which keeps the next-page buttons from running off the end; an empty
+                    // list starts at 1 and draws no row.
+                    if (行FROM < 0 || int表示対象食品数 == 0)
                     {
                         int行開始N = 1;
                     }
@@ -1730,7 +1731,7 @@ namespace 食品成分表
                     }
                 }
 
-                // Switching the view drops the sort mark, but only after the user confirms.
+                // Switching the view drops the sort, but only after the user confirms.
                 if (str順番_誘導 != "(順番)")
                 {
                     System.Windows.Forms.DialogResult msgwin_00;
@@ -1741,6 +1742,8 @@ namespace 食品成分表
 
                 ////// //// ////// //// ////// //// ////// 順番表示を解除
                 sr初期化_コントロール3();
+                str消去作業中or順番作業中 = "";
+                int順基準成分N = 0;
             }
 
 

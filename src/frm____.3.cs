@@ -497,8 +497,8 @@ namespace 食品成分表
                 }
             }
 
-            // The unsaved-change flag is cleared before the database write.
-            bln変更あり = false;
+            // The unsaved-change flag is cleared once the set is written: here after the
+            // overwrite, by frm別名保存 after a save under a name.
             btn保存1.Enabled = false;
 
             aCn.ConnectionString = str接続文字列 + @"食品.mdb";
@@ -527,6 +527,7 @@ namespace 食品成分表
                 dt5.Rows[0]["表示食品s"] = frmMain.pv選択中食品s;
                 OleDbCommandBuilder cb5 = new OleDbCommandBuilder(dataAdapter5);
                 dataAdapter5.Update(ds5, "食品セット"); //更新用のSQLを実行
+                bln変更あり = false;
             }
             else if (z == 2) // 別名保存
             {

@@ -189,8 +189,8 @@ namespace 食品成分表
             aDA.Fill( aDs , "★食品検索用" );
             DataTable aDt = aDs.Tables[ "★食品検索用" ];
 
-            // int候補数 changes only when at least one row comes back, so a search with no hits
-            // leaves the old count in place.
+            // int候補数 is set from the rows that come back; a search with no hits sets it to 0
+            // below, so paging shows none of the previous hits.
             for ( int R = 0 ; R < aDt.Rows.Count ; R++ )
             {
                 intFound++;
@@ -201,6 +201,7 @@ namespace 食品成分表
 
             if ( intFound == 0 )
             {
+                int候補数 = 0;
                 for ( int intK = 1 ; intK <= 15 ; intK++ )
                 {
                     lbl大分類[ intK ].Text = "";

@@ -270,6 +270,7 @@ namespace 食品成分表
 
                 frmMain.pv食品セット名 = txtセット名.Text;
                 frmMain.pv食品セットどちら = "マイセット";
+                frm食品一覧.bln変更あり = false;
                 frmMain.pv被選択食品s = frmMain.pv選択中食品s;
                 // Fn個数 counts the "/"-separated pieces, and one is subtracted. For example,
                 // "a/b/c/" presumably gives 4 pieces and 3 items, if the trailing separator counts
@@ -328,6 +329,7 @@ namespace 食品成分表
 
                 frmMain.pv成分セット名 = txtセット名.Text;
                 frmMain.pv被選択成分s = frmMain.pv選択中成分s;
+                frm成分一覧.bln変更あり = false;
                 frmMain.pv被選択成分数 = frmMain.Fn個数(frmMain.pv被選択成分s, "/") - 1;
             }
 

@@ -121,6 +121,7 @@ namespace 食品成分表
         {
             OleDbConnection cn = new OleDbConnection();
             string str接続文字列 = "Provider = Microsoft.Jet.OLEDB.4.0;Data Source = " + frmMain.GetAppPath() + "\\";
+            cn.ConnectionString = str接続文字列 + "食品.mdb";
             // The situation is set before the dialog opens. srメッセージ reads the row for this
             // situation.
             frmMain.pv状況_メッセージ = "食品編集前";

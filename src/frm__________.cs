@@ -125,11 +125,13 @@ namespace 食品成分表
             // applies even if the stored message had text in line 3 or had hidden that label.
             if (frmMain.pv状況_メッセージ == "食品結合後") {
                 lbl説明[3].Text = "結合後の名前は   " + frm食品と成分.str食品結合セット名[1] + "＋" + frm食品と成分.str食品結合セット名[2] + "   です";
+                lbl説明[3].Visible = true;
             }
             if (frmMain.pv状況_メッセージ == "成分結合後")
             {
                 // The layout here differs from the food case: the two names are wrapped in quotes.
                 lbl説明[3].Text = "結合後の名前は ' " + frm食品と成分.str成分結合セット名[1] + "＋" + frm食品と成分.str成分結合セット名[2] + " ' です";
+                lbl説明[3].Visible = true;
             }
             cn.Close();
         }

@@ -91,16 +91,19 @@ namespace 食品成分表.Tests
         {
             実行(() =>
             {
+                行("UPDATE メッセージ_処理説明 SET メッセージ内容 = '結合しました' WHERE 状況 = '食品結合後'");
                 frmMain m = 起動();
                 string 説明 = "";
                 bool 一覧にある = false;
+                Form 画面 = null;
                 選択画面(m, f =>
                 {
+                    画面 = f;
                     選ぶ(f, "listBox1", "朝ごはん"); 押す(f, "btn食品セット3");
                     選ぶ(f, "listBox1", "夕ごはん"); 押す(f, "btn食品セット3");
                     一覧にある = 部品<ListBox>(f, "listBox1").Items.Contains("朝ごはん＋夕ごはん");
-                }, OK, OK, g => { 説明 = 部品<Label>(g, "lbl説明3").Text; 押す(g, "btn閉"); });
-                Assert.Equal("結合後の名前は   朝ごはん＋夕ごはん   です", 説明);
+                }, 戻ってOK(() => 画面), OK, g => { 説明 = 部品<Label>(g, "lbl説明3").Text + 部品<Label>(g, "lbl説明3").Visible; 押す(g, "btn閉"); });
+                Assert.Equal("結合後の名前は   朝ごはん＋夕ごはん   ですTrue", 説明);
                 Assert.True(一覧にある);
                 Assert.Equal("/11/23/58/59/38/35/49/65/63/52/43/34/56/19/28/64/22/50/", セット("食品セット", "朝ごはん＋夕ごはん"));
             });

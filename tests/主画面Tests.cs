@@ -247,6 +247,8 @@ namespace 食品成分表.Tests
                 Assert.Equal("/23/58/59/38/35/49/65/63/", 行("SELECT 表示食品s FROM 食品セット WHERE セット名 = '朝ごはん'").Single());
                 押す(m, "btn更新");
                 Assert.Equal("1～8 / 8", 文字(m, "lbl食品数"));
+                for (int i = 1; i <= 8; i++) 押す(m, "lbl消去1");
+                Assert.Equal("1～0 / 0", 文字(m, "lbl食品数"));
             });
         }
 

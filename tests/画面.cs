@@ -133,6 +133,12 @@ namespace 食品成分表.Tests
         public static Action<Form> OK => 答(DialogResult.OK);
         public static Action<Form> 取消 => 答(DialogResult.Cancel);
         public static Action<Form> 閉じる => f => f.Close();
+        // Windows では、閉じたメッセージボックスの下の画面に Activated が来る (Mono では来ない)
+        public static Action<Form> 戻ってOK(Func<Form> 下) => f =>
+        {
+            typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(下(), new object[] { EventArgs.Empty });
+            f.DialogResult = DialogResult.OK;
+        };
 
         public static T 部品<T>(object 画面, string 名前) where T : Control
         {

@@ -65,6 +65,7 @@ namespace 食品成分表.Tests
                     押す(g, "btn使用法");
                     押す(g, "btn大分類12");
                     押す(g, "lbl食品名1");
+                    押す(g, "btn保存2");
                     押す(g, "btn閉");
                     Assert.True(g.Visible);
                     押す(g, "btn保存2");
@@ -72,6 +73,7 @@ namespace 食品成分表.Tests
                     押す(g, "btn閉");
                 },
                 h => { 説明 = 文字(h, "lbl説明1"); 押す(h, "btn閉"); },
+                h => 押す(h, "btn閉"),
                 答(DialogResult.No),
                 h => { 一覧 = 部品<ListBox>(h, "listBox1").Items.Cast<object>().Select(o => o.ToString()).ToArray(); 部品<TextBox>(h, "txtセット名").Text = "卵なし"; Enter(h, "txtセット名"); 押す(h, "btn閉"); },
                 OK);
