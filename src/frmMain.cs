@@ -736,9 +736,9 @@ namespace 食品成分表
         private void sr分類名取得()
         {
             ////////////// ////////////// ////////////// //////////////  大分類取得と数組処理 
-            string str大分類, str大分類集3;
+            string str大分類, str大分類略称;
             str大分類 = "穀類/いも及びでん粉類/砂糖及び甘味料/豆類/種実類/野菜類/果実類/きのこ類/藻類/魚介類/肉類/卵類/乳類/油脂類/菓子類/し好飲料類/調味料及び香辛料類/調理済み流通食品類";  //18 個
-            str大分類集3 = "穀類/芋類/砂糖/豆類/種実/野菜/果実/茸類/藻類/魚介/肉類/卵類/乳類/油脂/菓子/飲料/調味/調理";  //18 個
+            str大分類略称 = "穀類/芋類/砂糖/豆類/種実/野菜/果実/茸類/藻類/魚介/肉類/卵類/乳類/油脂/菓子/飲料/調味/調理";  //18 個
 
             int i = 1;
             while (i <= 18)
@@ -746,7 +746,7 @@ namespace 食品成分表
                 // pv大分類 has 19 rows, so index 0 stays unused and indices 1 to 18 match the first
                 // two digits of the food number.
                 pv大分類[i, 0] = FnPickUp(str大分類, "/", i);  
-                pv大分類[i, 1] = FnPickUp(str大分類集3, "/", i);  
+                pv大分類[i, 1] = FnPickUp(str大分類略称, "/", i);  
                 i++;
             }
 
@@ -768,13 +768,13 @@ namespace 食品成分表
 
             ////////////// ////////////// ////////////// //////////////  カテゴリー1取得 
             str大分類 = "一般的項目/たんぱく質/脂質/炭水化物/無機質/ビタミン/アミノ酸/脂肪酸/炭水化物 (詳細)/三大栄養(計算項目)/その他";
-            str大分類集3 = "/蛋白質/脂質/炭水化物/無機質/ビタミン/アミノ酸/脂肪酸/炭水化物/炭水化物/炭水化物/三大栄養/備考/その他";
+            str大分類略称 = "/蛋白質/脂質/炭水化物/無機質/ビタミン/アミノ酸/脂肪酸/炭水化物/炭水化物/炭水化物/三大栄養/備考/その他";
             int k = 1;
             while (k <= 12)
             {
                 pvカテゴリー[k, 0] = FnPickUp(str大分類, "/", k);  
                 // Field 1 of the short list is empty, so index 1 gets an empty short name.
-                pvカテゴリー[k, 1] = FnPickUp(str大分類集3, "/", k);  
+                pvカテゴリー[k, 1] = FnPickUp(str大分類略称, "/", k);  
                 k++;
             }
 
@@ -865,24 +865,23 @@ namespace 食品成分表
             }
 
             NOW2 = System.DateTime.Now;
-            // One tick is 100 ns, so dividing by 10,000,000 gives seconds.
-            pv処理時間_成分降順 = System.Convert.ToDouble(NOW2.Ticks - NOW1.Ticks) / System.Convert.ToDouble(10000000);
+            pv処理時間_成分降順 = System.Convert.ToDouble(NOW2.Ticks - NOW1.Ticks) / TimeSpan.TicksPerSecond;
         }
         private void srForm伸縮()
         {
             int my左 = 360;
-            int my右買;
+            int my右幅;
             int my上 = 120;
-            int hyou;
+            int my表高さ;
             int my列_old = int列枠数;
             int my行_old = int行枠数;
 
             //  列数 = フォームの横幅から、固定部分の幅を差し引いた幅の中の、列の個数
-            my右買 = this.Width - my左 - 12 - 14;
+            my右幅 = this.Width - my左 - 12 - 14;
             // Columns are what fits after the fixed left part (360) and borders (26), at 63 pixels
             // each. For example, width 884 gives (884 - 386) / 63 = 7 columns, capped at the 50
             // labels created.
-            int列枠数 = my右買 / 63;
+            int列枠数 = my右幅 / 63;
             if (int列枠数 > 50) int列枠数 = 50;
 
             //  ////// //// ////// //// ////// //// ////// 列数が１未満になった時
@@ -934,10 +933,10 @@ namespace 食品成分表
 
                 //  行数 = フォームの縦幅から、固定部分の高さを差し引いた中の、行の個数 
 
-                hyou = this.Height - my上 - 26 - 37;
+                my表高さ = this.Height - my上 - 26 - 37;
                 // Rows are what fits after the top area and bottom bar (120 + 63) at 34 pixels
                 // each. For example, height 570 gives 387 / 34 = 11 rows.
-                int行枠数 = hyou / 34;
+                int行枠数 = my表高さ / 34;
                 if (int行枠数 > 50) int行枠数 = 50;
                 if (int行枠数 < 0) int行枠数 = 0;
                 
@@ -1142,9 +1141,9 @@ namespace 食品成分表
             else
             {
 
-                int kounyuu;
-                int dongyuyu;
-                int dongxyuxyu;
+                int int大分類N;
+                int int食品ID;
+                int int成分ID;
 
                 // If a sort is active but no food is left, sorting is cancelled and the list is
                 // restored from pv選択中食品s.
@@ -1231,23 +1230,23 @@ namespace 食品成分表
 
                     for (int i = 1; i <= int食品表示数; i++)
                     {
-                        dongyuyu = System.Convert.ToInt32(FnPickUp(str表示対象食品s, "/", int行開始N + i));
+                        int食品ID = System.Convert.ToInt32(FnPickUp(str表示対象食品s, "/", int行開始N + i));
                         // The first two characters of the food number are the major group index, 1
                         // to 18, into pv大分類.
-                        kounyuu = System.Convert.ToInt32(pvDATA[dongyuyu, 0, 0].Substring(0, 2));
-                        lbl大分類[i].Text = pv大分類[kounyuu, 1];  //  ２文字目までは分類
-                        lbl食品名[i].Text = pv食品名[dongyuyu, 2];
-                        lbl食品詳細[i].Text = "　　" + pv食品名[dongyuyu, 3];
+                        int大分類N = System.Convert.ToInt32(pvDATA[int食品ID, 0, 0].Substring(0, 2));
+                        lbl大分類[i].Text = pv大分類[int大分類N, 1];  //  ２文字目までは分類
+                        lbl食品名[i].Text = pv食品名[int食品ID, 2];
+                        lbl食品詳細[i].Text = "　　" + pv食品名[int食品ID, 3];
                         // Weights are stored per food ID rather than per row, so a value follows
                         // its food when paging or sorting moves it to another row. Setting Text
                         // here fires txt重さ_TextChanged again.
-                        txt重さ[i].Text = dbl食品重量[dongyuyu].ToString();
+                        txt重さ[i].Text = dbl食品重量[int食品ID].ToString();
 
-                        string toolt = pv食品名[dongyuyu, 2] + "\r\n" + "　　" + pv食品名[dongyuyu, 3] + "\r\n" + "\r\n" + "食品番号: " + pvDATA[dongyuyu, 0, 0];
+                        string toolt = pv食品名[int食品ID, 2] + "\r\n" + "　　" + pv食品名[int食品ID, 3] + "\r\n" + "\r\n" + "食品番号: " + pvDATA[int食品ID, 0, 0];
                         // The Tag is "ID/tooltip". The delete and weight handlers read field 1 as
                         // the food ID, and the click handlers read field 2 for the detail window.
-                        lbl食品名[i].Tag = dongyuyu + "/" + toolt;
-                        lbl食品詳細[i].Tag = dongyuyu + "/" + toolt;
+                        lbl食品名[i].Tag = int食品ID + "/" + toolt;
+                        lbl食品詳細[i].Tag = int食品ID + "/" + toolt;
 
                         toolTip1.AutoPopDelay = 10000;  // ツールチップを表示する時間を10秒
                         toolTip1.InitialDelay = 100;    // ツールチップが表示されるまでの時間を0.1秒
@@ -1259,11 +1258,11 @@ namespace 食品成分表
                     ////// //// ////// //// ////// //// ////// 成分の処理
                     for (int i = 1; i <= int成分表示数; i++)
                     {
-                        dongxyuxyu = System.Convert.ToInt32(FnPickUp(pv被選択成分s, "/", int列開始N + i));
-                        lblカテゴリー[i].Text = pv成分名[dongxyuxyu, 2];
-                        lbl成分名[i].Text = pv成分名[dongxyuxyu, 4];
-                        lbl単位[i].Text = pv成分名[dongxyuxyu, 5];
-                        lbl合計[i].Text = str成分合計[dongxyuxyu];
+                        int成分ID = System.Convert.ToInt32(FnPickUp(pv被選択成分s, "/", int列開始N + i));
+                        lblカテゴリー[i].Text = pv成分名[int成分ID, 2];
+                        lbl成分名[i].Text = pv成分名[int成分ID, 4];
+                        lbl単位[i].Text = pv成分名[int成分ID, 5];
+                        lbl合計[i].Text = str成分合計[int成分ID];
 
 
                         if (lblカテゴリー[i].Text == "" || lblカテゴリー[i].Text == "三大栄養")
@@ -1274,8 +1273,8 @@ namespace 食品成分表
                         else if (lblカテゴリー[i].Text == "炭水化物" || lblカテゴリー[i].Text == "食物繊維" || lblカテゴリー[i].Text == "有機酸") lblカテゴリー[i].BackColor = Color.FromArgb(200, 255, 255);
                         else if (lblカテゴリー[i].Text == "ビタミン") lblカテゴリー[i].BackColor = Color.FromArgb(240, 220, 255);
 
-                        string toop = pv成分名[dongxyuxyu, 3];
-                        lbl成分名[i].Tag = dongxyuxyu + "/" + toop;
+                        string toop = pv成分名[int成分ID, 3];
+                        lbl成分名[i].Tag = int成分ID + "/" + toop;
 
                         toolTip1.SetToolTip(this.lbl成分名[i], toop);
 
@@ -1285,19 +1284,19 @@ namespace 食品成分表
                     for (int i = 1; i <= int食品表示数; i++)
                     {
                         string str数値化;
-                        dongyuyu = System.Convert.ToInt32(FnPickUp(str表示対象食品s, "/", int行開始N + i));
+                        int食品ID = System.Convert.ToInt32(FnPickUp(str表示対象食品s, "/", int行開始N + i));
 
                         for (int j = 1; j <= int成分表示数; j++)
                         {
-                            dongxyuxyu = System.Convert.ToInt32(FnPickUp(pv被選択成分s, "/", int列開始N + j));
+                            int成分ID = System.Convert.ToInt32(FnPickUp(pv被選択成分s, "/", int列開始N + j));
 
                             if (lbl表示内容.Text == "可食部 100g あたり")
                             {
-                                lblDATA[i, j].Text = pvDATA[dongyuyu, dongxyuxyu, 0];
+                                lblDATA[i, j].Text = pvDATA[int食品ID, int成分ID, 0];
                                 string toolt = lblDATA[i, j].Text;
                                 // Remark columns are text, so they are shown as stored, without
                                 // the legend of marks.
-                                if (pv備考s.Contains("/" + dongxyuxyu + "/"))   //  備考列はそのまま表示
+                                if (pv備考s.Contains("/" + int成分ID + "/"))   //  備考列はそのまま表示
                                 {
                                     str数値化 = toolt;
                                 }
@@ -1335,39 +1334,37 @@ namespace 食品成分表
                             }
                             else if (lbl表示内容.Text == "乾燥重量(可食部) 100g あたり") {
 
-                                string dbljusu = pvDATA[dongyuyu, dongxyuxyu, 1];
-
                                 string str置換中;
                                 // In dry-weight view, columns 2, 182 and 183 are left blank. Water
                                 // (column 4) is shown with " →0" because the conversion removes
                                 // it.
-                                if (dongxyuxyu == 2 || dongxyuxyu == 182 || dongxyuxyu == 183)
+                                if (int成分ID == 2 || int成分ID == 182 || int成分ID == 183)
                                 {
                                     lblDATA[i, j].Text = "";            //  三大栄養［計算項目]
                                 }
-                                else if (pv備考s.Contains("/" + dongxyuxyu + "/") || dongxyuxyu == 180 || dongxyuxyu == 181)
+                                else if (pv備考s.Contains("/" + int成分ID + "/") || int成分ID == 180 || int成分ID == 181)
                                 {
-                                    lblDATA[i, j].Text = pvDATA[dongyuyu, dongxyuxyu, 0];
+                                    lblDATA[i, j].Text = pvDATA[int食品ID, int成分ID, 0];
                                 }
-                                else if (dongxyuxyu == 4)
+                                else if (int成分ID == 4)
                                 {
-                                    lblDATA[i, j].Text = pvDATA[dongyuyu, dongxyuxyu, 1] + " →0";
+                                    lblDATA[i, j].Text = pvDATA[int食品ID, int成分ID, 1] + " →0";
                                 }
-                                else if (pvDATA[dongyuyu, dongxyuxyu, 0].Contains("-"))
+                                else if (pvDATA[int食品ID, int成分ID, 0].Contains("-"))
                                 {
                                     lblDATA[i, j].Text = "-";
                                 }
-                                else if (pvDATA[dongyuyu, dongxyuxyu, 0] == "")
+                                else if (pvDATA[int食品ID, int成分ID, 0] == "")
                                 {
                                     lblDATA[i, j].Text = "";
                                 }
                                 else
                                 {
-                                    double Ndouble1 = System.Convert.ToDouble(dbljusu);
-                                    double Ndouble2 = System.Convert.ToDouble(pvDATA[dongyuyu, 4, 1]);
+                                    double dbl成分値 = System.Convert.ToDouble(pvDATA[int食品ID, int成分ID, 1]);
+                                    double dbl水分 = System.Convert.ToDouble(pvDATA[int食品ID, 4, 1]);
                                     // Water of 100 would make the divisor zero, so the cell is
                                     // left blank instead.
-                                    if (Ndouble2 == 100)
+                                    if (dbl水分 == 100)
                                     {
                                         lblDATA[i, j].Text = "";
                                     }
@@ -1376,8 +1373,8 @@ namespace 食品成分表
                                         // This converts to dry weight by dividing by the non-water
                                         // share, where column 4 is water. For example, 5.0 with 80
                                         // water gives 5.0 * 100 / 20 = 25.0.
-                                        double Ndouble3 = (Ndouble1 * 100) / (100 - Ndouble2);
-                                        lblDATA[i, j].Text = Ndouble3.ToString("#0.0");
+                                        double dbl乾燥重量値 = (dbl成分値 * 100) / (100 - dbl水分);
+                                        lblDATA[i, j].Text = dbl乾燥重量値.ToString("#0.0");
                                         // A rounded "0.0" is shown as "0".
                                         if (lblDATA[i, j].Text == "0.0") lblDATA[i, j].Text = "0";
                                     }
@@ -1515,9 +1512,9 @@ namespace 食品成分表
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            string strXXXX = "";
+            string strXYWH = "";
             // Position and size are stored as "X/Y/W/H", the format srフォーム表示 reads.
-            strXXXX = this.Left.ToString() + "/" + this.Top.ToString() + "/" + this.Width.ToString() + "/" + this.Height.ToString();
+            strXYWH = this.Left.ToString() + "/" + this.Top.ToString() + "/" + this.Width.ToString() + "/" + this.Height.ToString();
 
             ////// //// ////// //// ////// //// ////// OleDb専用
             OleDbDataAdapter Adapter;
@@ -1536,7 +1533,7 @@ namespace 食品成分表
 
             try
             {
-                Table.Rows[0]["XYWH"] = strXXXX;
+                Table.Rows[0]["XYWH"] = strXYWH;
                 Builder = new OleDbCommandBuilder(Adapter);
                 Adapter.Update(DataSet, "フォーム");
             }
@@ -1879,7 +1876,7 @@ namespace 食品成分表
             int i = System.Convert.ToInt32(配列a.Name.Replace("lbl成分名", ""));
             try
             {
-                pv表示 = System.Convert.ToString(FnPickUp(lbl成分名[i].Tag.ToString(), "/", 2));
+                pv表示 = FnPickUp(lbl成分名[i].Tag.ToString(), "/", 2);
                 frm表示.ShowDialog();
             }
             catch { }
@@ -1891,7 +1888,7 @@ namespace 食品成分表
             int i = System.Convert.ToInt32(配列a.Name.Replace("lbl食品名", ""));
             try
             {
-                pv表示 = System.Convert.ToString(FnPickUp(lbl食品名[i].Tag.ToString(), "/", 2));
+                pv表示 = FnPickUp(lbl食品名[i].Tag.ToString(), "/", 2);
 
                 frm表示.ShowDialog();
             }
@@ -1904,7 +1901,7 @@ namespace 食品成分表
             int i = System.Convert.ToInt32(配列a.Name.Replace("lbl食品詳細", ""));
             try
             {
-                pv表示 = System.Convert.ToString(FnPickUp(lbl食品名[i].Tag.ToString(), "/", 2));
+                pv表示 = FnPickUp(lbl食品名[i].Tag.ToString(), "/", 2);
 
                 frm表示.ShowDialog();
             }
@@ -1934,7 +1931,7 @@ namespace 食品成分表
         {
             System.Windows.Forms.Label 配列a = (System.Windows.Forms.Label)sender;
             int i = System.Convert.ToInt32(配列a.Name.Replace("lbl消去", ""));
-            string strxxx = "";
+            string str食品ID = "";
             // Deleting and sorting both rewrite the food list, so only one mode may be active
             // until 表示 resets the mode.
             if (str消去作業中or順番作業中 == "順番作業中")
@@ -1958,14 +1955,14 @@ namespace 食品成分表
 
                 try
                 {
-                    strxxx = FnPickUp(lbl食品名[i].Tag.ToString(), "/", 1);  //  食品ID
+                    str食品ID = FnPickUp(lbl食品名[i].Tag.ToString(), "/", 1);  //  食品ID
                 }
                 catch { return; }
 
 
                 // The ID is removed with its surrounding slashes, which keeps the list starting
                 // and ending with "/".
-                pv選択中食品s = pv選択中食品s.Replace("/" + strxxx + "/", "/");
+                pv選択中食品s = pv選択中食品s.Replace("/" + str食品ID + "/", "/");
 
 
 
@@ -2061,8 +2058,8 @@ namespace 食品成分表
                 }
                 pv別名保存 = "食品";
 
-                frm別名保存 frm列名省略 = new frm別名保存();
-                frm列名省略.ShowDialog();
+                frm別名保存 frm別名保存 = new frm別名保存();
+                frm別名保存.ShowDialog();
 
                 lbl食品.Text = pv食品セット名;
 
@@ -2164,7 +2161,7 @@ namespace 食品成分表
 
                 // The leading and trailing "/" make the slash count one more than the number of
                 // IDs, for example "/3/8/" gives 3 - 1 = 2 foods.
-                int counflip = Fn個数(str加算食品s, "/") - 1; //  食品数
+                int int加算食品数 = Fn個数(str加算食品s, "/") - 1; //  食品数
                 pv被選択成分数 = Fn個数(pv被選択成分s, "/") - 1; //  成分の数
 
 
@@ -2188,7 +2185,7 @@ namespace 食品成分表
                         // formatted. Any other value shows a message and leaves the previous total
                         // in place.
                         m = System.Convert.ToInt32(pv成分名[l, 6]);
-                        for (int n = 1; n <= counflip; n++)
+                        for (int n = 1; n <= int加算食品数; n++)
                         {
                             k = System.Convert.ToInt32(FnPickUp(str加算食品s, "/", n + 1));
                             rate = System.Convert.ToDouble(pvDATA[k, l, 1]);
@@ -2248,7 +2245,7 @@ namespace 食品成分表
 
 
             ////// //// ////// //// ////// //// ////// ここから テキストファイルの処理
-            string str書出成分id;
+            string str書出食品s;
 
             int iy;
             int ix;
@@ -2258,20 +2255,20 @@ namespace 食品成分表
             // order, as the screen.
             if (str消去作業中or順番作業中 == "消去作業中")
             {
-                str書出成分id = pv選択中食品s;
+                str書出食品s = pv選択中食品s;
             }
             else if (str消去作業中or順番作業中 == "順番作業中")
             {
-                str書出成分id = str順変更後食品s;
+                str書出食品s = str順変更後食品s;
             }
             else
             {
-                str書出成分id = pv被選択食品s;
+                str書出食品s = pv被選択食品s;
             }
 
 
             ix = Fn個数(pv被選択成分s, "/") - 1;
-            iy = Fn個数(str書出成分id, "/") - 1;
+            iy = Fn個数(str書出食品s, "/") - 1;
 
 
             string strName;
@@ -2301,15 +2298,15 @@ namespace 食品成分表
             strData = "食品名" + ",";
             for (int ia = 1; ia <= ix; ia++)
             {
-                int WA1;
-                string WA3;
+                int int書出成分ID;
+                string str書出成分名;
 
-                WA1 = System.Convert.ToInt32(FnPickUp(pv被選択成分s, "/", (ia + 1)));
+                int書出成分ID = System.Convert.ToInt32(FnPickUp(pv被選択成分s, "/", (ia + 1)));
                 // Only the first line of the full name is used, so a header cell never contains a
                 // line break.
-                WA3 = FnPickUp(pv成分名[WA1, 3], "\r\n", 1);
+                str書出成分名 = FnPickUp(pv成分名[int書出成分ID, 3], "\r\n", 1);
 
-                strData = strData + WA3 + ",";
+                strData = strData + str書出成分名 + ",";
             }
             
             
@@ -2317,19 +2314,19 @@ namespace 食品成分表
             //  項目名処理 最後
             for (int ja = 1; ja <= iy; ja++)
             {
-                int WA2;
+                int int書出食品ID;
 
-                WA2 = System.Convert.ToInt32(FnPickUp(str書出成分id, "/", (ja + 1)));
+                int書出食品ID = System.Convert.ToInt32(FnPickUp(str書出食品s, "/", (ja + 1)));
                 // Rows hold the stored values with their marks, and every field, including the
                 // last, ends with a comma.
-                strData = pv食品名[WA2, 0] + ",";
+                strData = pv食品名[int書出食品ID, 0] + ",";
                 for (int ka = 1; ka <= ix; ka++)
                 {
-                    int WA1;
+                    int int書出成分ID;
 
-                    WA1 = System.Convert.ToInt32(FnPickUp(pv被選択成分s, "/", (ka + 1)));
+                    int書出成分ID = System.Convert.ToInt32(FnPickUp(pv被選択成分s, "/", (ka + 1)));
 
-                    strData = strData + pvDATA[WA2, WA1, 0] + ",";
+                    strData = strData + pvDATA[int書出食品ID, int書出成分ID, 0] + ",";
                 }
                 
 
@@ -2379,12 +2376,8 @@ namespace 食品成分表
         
         private void button100_Click(object sender, EventArgs e)
         {
-            int バラ_111 = 1;
-            if (バラ_111 == 1)
-            {
-                MessageBox.Show(System.Convert.ToString(pv処理時間_成分降順.ToString()));
-                MessageBox.Show((7571 * pv処理時間_成分降順).ToString());
-            }
+            MessageBox.Show(pv処理時間_成分降順.ToString());
+            MessageBox.Show((7571 * pv処理時間_成分降順).ToString());
         }
     }
 }
