@@ -212,7 +212,7 @@ namespace 食品成分表
         /// </summary>
         private void frm成分一覧_Activated(object sender, EventArgs e)
         {
-            lblセット名.Text = frmMain.pv成分セット名;//フォーム2の別名保存から修正できるので
+            lblセット名.Text = frmMain.pv成分セット名;//frm別名保存から修正できるので
         }
 
         private void frm成分一覧_FormClosing(object sender, FormClosingEventArgs e)

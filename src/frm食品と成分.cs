@@ -68,7 +68,7 @@ namespace 食品成分表
             sr既存コントロール配列化();
 
             int食品結合ボタン押下回数 = 0;
-            int食品結合ボタン押下回数 = 0;
+            int成分結合ボタン押下回数 = 0;
 
             srToolTip();
 
@@ -259,12 +259,12 @@ namespace 食品成分表
                 // for this state.
                 if (dtTbl.Rows[0]["継続"].ToString() == "Yes")
                 {
-                    frmメッセージ_使用法 フォーム5 = new frmメッセージ_使用法();
-                    フォーム5.ShowDialog();
+                    frmメッセージ_使用法 frm使用法 = new frmメッセージ_使用法();
+                    frm使用法.ShowDialog();
                 }
 
-                frm食品一覧 フォーム3 = new frm食品一覧();
-                フォーム3.ShowDialog();
+                frm食品一覧 frm食品一覧 = new frm食品一覧();
+                frm食品一覧.ShowDialog();
                 frm食品と成分_Activated(sender, e);
 
                 frmMain.pv食品セットどちら = "マイセット";
@@ -286,7 +286,7 @@ namespace 食品成分表
                         return;
                 }
 
-                string[] str食品かず = new string[3];
+                string[] str結合食品s = new string[3];
 
                 // First click: remember the first set and return, so the user can pick the second
                 // one.
@@ -332,27 +332,27 @@ namespace 食品成分表
                     daTbl.Fill(ds, "食品セット");
                     DataTable dtTbl = ds.Tables["食品セット"];
 
-                    str食品かず[n1] = dtTbl.Rows[0]["表示食品s"].ToString();
+                    str結合食品s[n1] = dtTbl.Rows[0]["表示食品s"].ToString();
                 }
                 // The result starts as the whole first set. Only items from the second set that
                 // the first lacks are appended.
-                str食品かず[0] = str食品かず[1];
+                str結合食品s[0] = str結合食品s[1];
 
                 // Items of the second set are at positions 2 to count+1 in FnPickUp, because
                 // position 1 is the empty text before the leading "/".
-                int restNum = frmMain.Fn個数(str食品かず[2], "/") - 1;
+                int restNum = frmMain.Fn個数(str結合食品s[2], "/") - 1;
                 for (int n2 = 1; n2 <= restNum; n2++)
                 {
-                    string PkUp = frmMain.FnPickUp(str食品かず[2], "/", n2 + 1);
+                    string PkUp = frmMain.FnPickUp(str結合食品s[2], "/", n2 + 1);
                     // Wrapping the item in slashes matches whole items only, so "12" is not found
                     // inside "/112/". Example: "/a/b/" merged with "/b/c/" gives "/a/b/c/".
-                    if (str食品かず[1].Contains("/" + PkUp + "/"))
+                    if (str結合食品s[1].Contains("/" + PkUp + "/"))
                     {
                         //省く
                     }
                     else
                     {
-                        str食品かず[0] = str食品かず[0] + PkUp + "/";
+                        str結合食品s[0] = str結合食品s[0] + PkUp + "/";
                     }
                 }
 
@@ -378,7 +378,7 @@ namespace 食品成分表
                 // The merged set is named from both parts joined by a full-width "＋". Users can
                 // rename it later, as the tooltip says.
                 dRow["セット名"] = str食品結合セット名[1] + "＋" + str食品結合セット名[2];
-                dRow["表示食品s"] = str食品かず[0];
+                dRow["表示食品s"] = str結合食品s[0];
 
                 dtTbl2.Rows.Add(dRow);
 
@@ -388,8 +388,8 @@ namespace 食品成分表
                 aCn.Close();
 
                 frmMain.pv状況_メッセージ = "食品結合後";
-                frmメッセージ_処理説明 フォーム3 = new frmメッセージ_処理説明();
-                フォーム3.ShowDialog();
+                frmメッセージ_処理説明 frm処理説明 = new frmメッセージ_処理説明();
+                frm処理説明.ShowDialog();
                 frm食品と成分_Activated(sender, e);
             }
 
@@ -397,7 +397,7 @@ namespace 食品成分表
             if (Ind == 4)
             {
                 frmMain.pv食品セット名 = listBox1.SelectedItem.ToString();
-                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb"; ;
+                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
                 aCn.Open();
                 OleDbDataAdapter daTbl = new OleDbDataAdapter("SELECT * FROM 食品セット WHERE セット名 = ?", aCn);
                 daTbl.SelectCommand.Parameters.AddWithValue("@セット名", frmMain.pv食品セット名);
@@ -420,13 +420,13 @@ namespace 食品成分表
                 frmMain.pv状況_メッセージ = "食品分割前";
                 if (dtTbl.Rows[0]["継続"].ToString() == "Yes")
                 {
-                    frmメッセージ_使用法 フォーム5 = new frmメッセージ_使用法();
-                    フォーム5.ShowDialog();
+                    frmメッセージ_使用法 frm使用法 = new frmメッセージ_使用法();
+                    frm使用法.ShowDialog();
                 }
 
                 frmMain.pv食品or成分 = "食品";
-                frm分割 フォーム6 = new frm分割();
-                フォーム6.ShowDialog();
+                frm分割 frm分割 = new frm分割();
+                frm分割.ShowDialog();
                 frm食品と成分_Activated(sender, e);
             }
 
@@ -486,7 +486,7 @@ namespace 食品成分表
                     return;
                 }
 
-                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb"; ;
+                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
                 aCn.Open();
 
                 OleDbDataAdapter tbl = new OleDbDataAdapter("SELECT * FROM 食品セット WHERE セット名 = ?", aCn);
@@ -569,7 +569,7 @@ namespace 食品成分表
                     return;
                 }
 
-                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb"; ;
+                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
                 aCn.Open();
                 OleDbDataAdapter tbl = new OleDbDataAdapter("SELECT * FROM 食品セット0 WHERE セット名 = ?", aCn);
                 tbl.SelectCommand.Parameters.AddWithValue("@セット名", strセット名);
@@ -658,12 +658,12 @@ namespace 食品成分表
 
                 if (dtTbl.Rows[0]["継続"].ToString() == "Yes")
                 {
-                    frmメッセージ_使用法 フォーム5 = new frmメッセージ_使用法();
-                    フォーム5.ShowDialog();
+                    frmメッセージ_使用法 frm使用法 = new frmメッセージ_使用法();
+                    frm使用法.ShowDialog();
                 }
 
-                frm食品一覧 フォーム3 = new frm食品一覧();
-                フォーム3.ShowDialog();
+                frm食品一覧 frm食品一覧 = new frm食品一覧();
+                frm食品一覧.ShowDialog();
                 frm食品と成分_Activated(sender, e);
 
                 frmMain.pv食品セットどちら = "マイセット";
@@ -717,7 +717,7 @@ namespace 食品成分表
             {
                 frmMain.pv成分セット名 = listBox4.SelectedItem.ToString();
 
-                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb"; ;
+                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
                 aCn.Open();
                 OleDbDataAdapter daTbl = new OleDbDataAdapter("SELECT * FROM 成分セット WHERE セット名 = ?", aCn);
                 daTbl.SelectCommand.Parameters.AddWithValue("@セット名", frmMain.pv成分セット名);
@@ -764,12 +764,12 @@ namespace 食品成分表
 
                 if (dtTbl.Rows[0]["継続"].ToString() == "Yes")
                 {
-                    frmメッセージ_使用法 フォーム5 = new frmメッセージ_使用法();
-                    フォーム5.ShowDialog();
+                    frmメッセージ_使用法 frm使用法 = new frmメッセージ_使用法();
+                    frm使用法.ShowDialog();
                 }
 
-                frm成分一覧 フォーム4 = new frm成分一覧();
-                フォーム4.ShowDialog();
+                frm成分一覧 frm成分一覧 = new frm成分一覧();
+                frm成分一覧.ShowDialog();
                 frm食品と成分_Activated(sender, e);
             }
 
@@ -788,7 +788,7 @@ namespace 食品成分表
                         return;
                 }
 
-                string[] str成分かず = new string[3];
+                string[] str結合成分s = new string[3];
 
                 // First merge click only records the first set and returns.
                 if (int成分結合ボタン押下回数 == 0)
@@ -831,27 +831,27 @@ namespace 食品成分表
                     daTbl.Fill(ds, "成分セット");
                     DataTable dtTbl = ds.Tables["成分セット"];
 
-                    str成分かず[n1] = dtTbl.Rows[0]["表示成分s"].ToString();
+                    str結合成分s[n1] = dtTbl.Rows[0]["表示成分s"].ToString();
                 }
                 // The result keeps the first set's order, and new items from the second set follow
                 // in their own order.
-                str成分かず[0] = str成分かず[1];
+                str結合成分s[0] = str結合成分s[1];
 
                 //二番目のデータから重複を除いて、１番目のデータに連結する
 
-                int restNum = frmMain.Fn個数(str成分かず[2], "/") - 1;
+                int restNum = frmMain.Fn個数(str結合成分s[2], "/") - 1;
                 for (int n2 = 1; n2 <= restNum; n2++)
                 {
-                    string PkUp = frmMain.FnPickUp(str成分かず[2], "/", n2 + 1);
+                    string PkUp = frmMain.FnPickUp(str結合成分s[2], "/", n2 + 1);
                     // Slashes on both sides make this a whole-item match. "/p/q/" merged with
                     // "/q/r/" gives "/p/q/r/".
-                    if (str成分かず[1].Contains("/" + PkUp + "/"))
+                    if (str結合成分s[1].Contains("/" + PkUp + "/"))
                     {
                         //省く
                     }
                     else
                     {
-                        str成分かず[0] = str成分かず[0] + PkUp + "/";
+                        str結合成分s[0] = str結合成分s[0] + PkUp + "/";
                     }
                 }
 
@@ -868,7 +868,7 @@ namespace 食品成分表
 
                 dRow["ID"] = maxID;
                 dRow["セット名"] = str成分結合セット名[1] + "＋" + str成分結合セット名[2];
-                dRow["表示成分s"] = str成分かず[0];
+                dRow["表示成分s"] = str結合成分s[0];
 
                 dtTbl2.Rows.Add(dRow);
 
@@ -878,8 +878,8 @@ namespace 食品成分表
                 aCn.Close();
 
                 frmMain.pv状況_メッセージ = "成分結合後";
-                frmメッセージ_処理説明 フォーム3 = new frmメッセージ_処理説明();
-                フォーム3.ShowDialog();
+                frmメッセージ_処理説明 frm処理説明 = new frmメッセージ_処理説明();
+                frm処理説明.ShowDialog();
                 frm食品と成分_Activated(sender, e);
             }
 
@@ -888,7 +888,7 @@ namespace 食品成分表
             {
                 frmMain.pv成分セット名 = listBox4.SelectedItem.ToString();
 
-                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb"; ;
+                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
                 aCn.Open();
                 OleDbDataAdapter daTbl = new OleDbDataAdapter("SELECT * FROM 成分セット WHERE セット名 = ?", aCn);
                 daTbl.SelectCommand.Parameters.AddWithValue("@セット名", frmMain.pv成分セット名);
@@ -915,13 +915,13 @@ namespace 食品成分表
                 if (str継続 == "Yes")
                 {
                     frmMain.pv状況_メッセージ = "成分分割前";
-                    frmメッセージ_使用法 フォーム5 = new frmメッセージ_使用法();
-                    フォーム5.ShowDialog();
+                    frmメッセージ_使用法 frm使用法 = new frmメッセージ_使用法();
+                    frm使用法.ShowDialog();
                 }
 
                 frmMain.pv食品or成分 = "成分";
-                frm分割 フォーム6 = new frm分割();
-                フォーム6.ShowDialog();
+                frm分割 frm分割 = new frm分割();
+                frm分割.ShowDialog();
                 frm食品と成分_Activated(sender, e);
             }
 
@@ -935,7 +935,7 @@ namespace 食品成分表
                 if (aDR == DialogResult.Cancel)
                     return;
 
-                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb"; ;
+                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
                 aCn.Open();
                 OleDbDataAdapter tbl = new OleDbDataAdapter("SELECT * FROM 成分セット WHERE セット名 = ?", aCn);
                 tbl.SelectCommand.Parameters.AddWithValue("@セット名", strセット名);
@@ -978,7 +978,7 @@ namespace 食品成分表
                     return;
                 }
 
-                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb"; ;
+                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
                 aCn.Open();
 
                 OleDbDataAdapter tbl = new OleDbDataAdapter("SELECT * FROM 成分セット WHERE セット名 = ?", aCn);
@@ -1027,7 +1027,7 @@ namespace 食品成分表
             {
                 frmMain.pv成分セット名 = listBox3.SelectedItem.ToString();
 
-                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb"; ;
+                aCn.ConnectionString = frm食品と成分.str接続文字列 + "食品.mdb";
                 aCn.Open();
                 OleDbDataAdapter daTbl = new OleDbDataAdapter("SELECT * FROM 成分セット0 WHERE セット名 = ?", aCn);
                 daTbl.SelectCommand.Parameters.AddWithValue("@セット名", frmMain.pv成分セット名);
@@ -1140,12 +1140,12 @@ namespace 食品成分表
 
                 if (dtTbl.Rows[0]["継続"].ToString() == "Yes")
                 {
-                    frmメッセージ_使用法 フォーム5 = new frmメッセージ_使用法();
-                    フォーム5.ShowDialog();
+                    frmメッセージ_使用法 frm使用法 = new frmメッセージ_使用法();
+                    frm使用法.ShowDialog();
                 }
 
-                frm成分一覧 フォーム4 = new frm成分一覧();
-                フォーム4.ShowDialog();
+                frm成分一覧 frm成分一覧 = new frm成分一覧();
+                frm成分一覧.ShowDialog();
                 frm食品と成分_Activated(sender, e);
             }
         }
