@@ -340,7 +340,7 @@ namespace 食品成分表
             this.Text = "食品の編集";
             this.Activated += new System.EventHandler(this.frm食品一覧_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm食品一覧_FormClosing);
-            this.Load += new System.EventHandler(this.frm食品選択_Load);
+            this.Load += new System.EventHandler(this.frm食品一覧_Load);
             this.ResumeLayout(false);
 
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
 
@@ -71,7 +70,7 @@ namespace 食品成分表
                 btn大分類[i].Size = new System.Drawing.Size(btn大分類0.Width, btn大分類0.Height);
                 // The click handlers read the index back from this name, so the name format must
                 // stay exactly as it is.
-                btn大分類[i].Name = "btn大分類" + ((int)i).ToString();
+                btn大分類[i].Name = "btn大分類" + i.ToString();
                 btn大分類[i].Text = frmMain.pv大分類[i, 0];
                 btn大分類[i].TextAlign = ContentAlignment.MiddleLeft;
                 btn大分類[i].Font = new Font("MSゴシック", 10);
@@ -89,7 +88,7 @@ namespace 食品成分表
                 Controls.Add(btn中分類[i]);
                 btn中分類[i].Location = new System.Drawing.Point(x, y + (i - 1) * 25);
                 btn中分類[i].Size = new System.Drawing.Size(btn中分類0.Width, btn中分類0.Height);
-                btn中分類[i].Name = "btn中分類" + ((int)i).ToString();
+                btn中分類[i].Name = "btn中分類" + i.ToString();
                 btn中分類[i].Text = "";
                 btn中分類[i].TextAlign = ContentAlignment.MiddleLeft;
                 btn中分類[i].Font = new Font("MSゴシック", 10);
@@ -108,7 +107,7 @@ namespace 食品成分表
                 lbl食品名[i].BorderStyle = lbl食品名0.BorderStyle;
                 lbl食品名[i].Location = new System.Drawing.Point(x, y + (i - 1) * (23));
                 lbl食品名[i].Size = new System.Drawing.Size(lbl食品名0.Width, lbl食品名0.Height);
-                lbl食品名[i].Name = "lbl食品名" + ((int)i).ToString();
+                lbl食品名[i].Name = "lbl食品名" + i.ToString();
                 lbl食品名[i].Text = "";
                 lbl食品名[i].TextAlign = ContentAlignment.MiddleLeft;
                 lbl食品名[i].Font = new Font("MSゴシック", 10);
@@ -127,7 +126,7 @@ namespace 食品成分表
                 lbl食品詳細[i].BorderStyle = lbl食品詳細0.BorderStyle;
                 lbl食品詳細[i].Location = new System.Drawing.Point(x, y + (i - 1) * (23));
                 lbl食品詳細[i].Size = new System.Drawing.Size(lbl食品詳細0.Width, lbl食品詳細0.Height);
-                lbl食品詳細[i].Name = "lbl食品詳細" + ((int)i).ToString();
+                lbl食品詳細[i].Name = "lbl食品詳細" + i.ToString();
                 lbl食品詳細[i].Text = "";
                 lbl食品詳細[i].TextAlign = ContentAlignment.MiddleLeft;
                 lbl食品詳細[i].Font = new Font("MSゴシック", 10);
@@ -207,13 +206,13 @@ namespace 食品成分表
             }
             for (i = 1; i <= n; i++)
             {
-                int pv食品ID = int候補ID[int候補開始N - 1 + i];
+                int int食品ID = int候補ID[int候補開始N - 1 + i];
                 lbl食品名[i].Text = frmMain.pv食品名[int候補ID[int候補開始N - 1 + i], 2];
-                lbl食品名[i].Tag = pv食品ID.ToString();
+                lbl食品名[i].Tag = int食品ID.ToString();
                 lbl食品詳細[i].Text = frmMain.pv食品名[int候補ID[int候補開始N - 1 + i], 3];
                 // The selection string keeps IDs between slashes, as in "/12/34/". A "/" is put in
                 // front so the first ID also matches as "/ID/", and 3 never matches inside 13.
-                if (("/" + frmMain.pv選択中食品s).Contains("/" + pv食品ID.ToString() + "/")) lbl食品名[i].BackColor = Color.FromArgb(150, 255, 200);
+                if (("/" + frmMain.pv選択中食品s).Contains("/" + int食品ID.ToString() + "/")) lbl食品名[i].BackColor = Color.FromArgb(150, 255, 200);
             }
             // The range is one-based and inclusive. With 45 candidates and a start of 21 it reads
             // "21～40 / 45".
@@ -226,7 +225,7 @@ namespace 食品成分表
             }
         }
 
-        private void frm食品選択_Load(object sender, EventArgs e)
+        private void frm食品一覧_Load(object sender, EventArgs e)
         {
             sr配列コントロール();
             srコントロール配列化();
@@ -244,33 +243,33 @@ namespace 食品成分表
 
             // ★ フォームの載っていた場所の復元
 
-            string msg = "";
+            string strXYWH = "";
 
             OleDbConnection cn = new OleDbConnection();
             cn.ConnectionString = frmMain.str接続文字列 + @"食品.mdb";
             cn.Open();
-            OleDbDataAdapter ad1;
+            OleDbDataAdapter da;
 
             // DataSetオブジェクトを作成
-            DataSet ds1 = new DataSet("フォーム");
-            ad1 = new OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm食品一覧'", cn);
-            ad1.Fill(ds1, "フォーム");
-            DataTable dt1 = ds1.Tables["フォーム"];
+            DataSet ds = new DataSet("フォーム");
+            da = new OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm食品一覧'", cn);
+            da.Fill(ds, "フォーム");
+            DataTable dt = ds.Tables["フォーム"];
             try
             {
                 // When no row is stored for this form, Rows[0] throws, and the default position is
                 // used.
-                msg = dt1.Rows[0]["XYWH"].ToString();
+                strXYWH = dt.Rows[0]["XYWH"].ToString();
             }
             catch
             {
-                msg = "100/100/902/565";
+                strXYWH = "100/100/902/565";
             }
 
-            this.Left = Convert.ToInt32(frmMain.FnPickUp(msg, "/", 1));
-            this.Top = Convert.ToInt32(frmMain.FnPickUp(msg, "/", 2));
-            this.Width = Convert.ToInt32(frmMain.FnPickUp(msg, "/", 3));
-            this.Height = Convert.ToInt32(frmMain.FnPickUp(msg, "/", 4));
+            this.Left = Convert.ToInt32(frmMain.FnPickUp(strXYWH, "/", 1));
+            this.Top = Convert.ToInt32(frmMain.FnPickUp(strXYWH, "/", 2));
+            this.Width = Convert.ToInt32(frmMain.FnPickUp(strXYWH, "/", 3));
+            this.Height = Convert.ToInt32(frmMain.FnPickUp(strXYWH, "/", 4));
 
             cn.Close();
         }
@@ -291,30 +290,30 @@ namespace 食品成分表
         {
             // ★ フォームの位置の保存
 
-            string msg = "";
+            string strXYWH = "";
 
             // Only the position is saved. The width and height are always written as 902 and 565,
             // so a resized window does not keep its size.
-            msg = this.Left.ToString() + "/" + this.Top.ToString() + "/902/565";
+            strXYWH = this.Left.ToString() + "/" + this.Top.ToString() + "/902/565";
 
             OleDbConnection cn = new OleDbConnection();
             cn.ConnectionString = frmMain.str接続文字列 + @"食品.mdb";
             cn.Open();
             OleDbCommandBuilder cb;
-            OleDbDataAdapter ad1;
+            OleDbDataAdapter da;
 
             // DataSetオブジェクトを作成
-            DataSet ds1 = new DataSet("フォーム");
-            ad1 = new OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm食品一覧'", cn);
-            ad1.Fill(ds1, "フォーム");
-            DataTable dt1 = ds1.Tables["フォーム"];
+            DataSet ds = new DataSet("フォーム");
+            da = new OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm食品一覧'", cn);
+            da.Fill(ds, "フォーム");
+            DataTable dt = ds.Tables["フォーム"];
             try
             {
                 // When the row does not exist, the exception is caught and the user is told the
                 // position was not saved. No row is added.
-                dt1.Rows[0]["XYWH"] = msg;
-                cb = new OleDbCommandBuilder(ad1);
-                ad1.Update(ds1, "フォーム"); //更新用のSQLを実行
+                dt.Rows[0]["XYWH"] = strXYWH;
+                cb = new OleDbCommandBuilder(da);
+                da.Update(ds, "フォーム"); //更新用のSQLを実行
             }
             catch
             {
@@ -330,8 +329,8 @@ namespace 食品成分表
             int z = Convert.ToInt32(((Button)sender).Name.Replace("btn大分類", ""));
             // The order of these names decides which name each button index picks, so it must
             // follow the order used for frmMain.pv大分類.
-            string x = "穀類/いも及びでん粉類/砂糖及び甘味料/豆類/種実類/野菜類/果実類/きのこ類/藻類/魚介類/肉類/卵類/乳類/油脂類/菓子類/し好飲料類/調味料及び香辛料類/調理済み流通食品類";
-            str大分類 = frmMain.FnPickUp(x, "/", z);
+            string str大分類名s = "穀類/いも及びでん粉類/砂糖及び甘味料/豆類/種実類/野菜類/果実類/きのこ類/藻類/魚介類/肉類/卵類/乳類/油脂類/菓子類/し好飲料類/調味料及び香辛料類/調理済み流通食品類";
+            str大分類 = frmMain.FnPickUp(str大分類名s, "/", z);
             for (int i = 1; i <= 18; i++) btn大分類[i].BackColor = Color.FromArgb(255, 255, 220);
             btn大分類[z].BackColor = Color.FromArgb(155, 255, 200);
             for (int i = 1; i <= 12; i++)
@@ -465,19 +464,19 @@ namespace 食品成分表
 
             frmMain.pv状況_メッセージ = "食品検索";
             OleDbDataAdapter dataAdapter = new OleDbDataAdapter("SELECT * FROM メッセージ_使用法 WHERE 状況 = '食品検索'", aCn);
-            DataSet ds8 = new DataSet("メッセージ_使用法");
-            dataAdapter.Fill(ds8, "メッセージ_使用法");
-            DataTable dt8 = ds8.Tables["メッセージ_使用法"];
+            DataSet ds = new DataSet("メッセージ_使用法");
+            dataAdapter.Fill(ds, "メッセージ_使用法");
+            DataTable dt = ds.Tables["メッセージ_使用法"];
 
             // This reads Rows[0], so a row for this state must exist in the message table.
-            if (dt8.Rows[0]["継続"].ToString() == "Yes")
+            if (dt.Rows[0]["継続"].ToString() == "Yes")
             {
-                frmメッセージ_使用法 frm = new frmメッセージ_使用法();
-                frm.ShowDialog();
+                frmメッセージ_使用法 frm使用法 = new frmメッセージ_使用法();
+                frm使用法.ShowDialog();
             }
 
-            frm食品検索 frm2 = new frm食品検索();
-            frm2.ShowDialog();
+            frm食品検索 frm食品検索 = new frm食品検索();
+            frm食品検索.ShowDialog();
             frm食品一覧_Activated(sender, e);
 
             aCn.Close();
@@ -506,15 +505,15 @@ namespace 食品成分表
 
             if (z == 1) // 上書き
             {
-                OleDbDataAdapter dataAdapter5 = new OleDbDataAdapter("SELECT * FROM 食品セット WHERE セット名 = ?", aCn);
+                OleDbDataAdapter dataAdapter = new OleDbDataAdapter("SELECT * FROM 食品セット WHERE セット名 = ?", aCn);
                 // A null set name is sent as an empty string, so it matches no row and the branch
                 // below is taken.
-                dataAdapter5.SelectCommand.Parameters.AddWithValue("?", frmMain.pv食品セット名 ?? "");
-                DataSet ds5 = new DataSet("食品セット");
-                dataAdapter5.Fill(ds5, "食品セット");
-                DataTable dt5 = ds5.Tables["食品セット"];
+                dataAdapter.SelectCommand.Parameters.AddWithValue("?", frmMain.pv食品セット名 ?? "");
+                DataSet ds = new DataSet("食品セット");
+                dataAdapter.Fill(ds, "食品セット");
+                DataTable dt = ds.Tables["食品セット"];
 
-                if (dt5.Rows.Count == 0)
+                if (dt.Rows.Count == 0)
                 {
                     MessageBox.Show("プログラムの不具合かも知れませんが、上書きすべきデータが、データベースに存在しません。" + "\r\n" + "\r\n" + "'名前を付けて保存する' によって保存をお願いします");
                     aCn.Close();
@@ -524,17 +523,17 @@ namespace 食品成分表
                 // ■採用中の食品を記録
                 frmMain.pv被選択食品s = frmMain.pv選択中食品s;
 
-                dt5.Rows[0]["表示食品s"] = frmMain.pv選択中食品s;
-                OleDbCommandBuilder cb5 = new OleDbCommandBuilder(dataAdapter5);
-                dataAdapter5.Update(ds5, "食品セット"); //更新用のSQLを実行
+                dt.Rows[0]["表示食品s"] = frmMain.pv選択中食品s;
+                OleDbCommandBuilder cb = new OleDbCommandBuilder(dataAdapter);
+                dataAdapter.Update(ds, "食品セット"); //更新用のSQLを実行
                 bln変更あり = false;
             }
             else if (z == 2) // 別名保存
             {
                 //■別名保存
                 frmMain.pv別名保存 = "食品";
-                frm別名保存 frm13 = new frm別名保存();
-                frm13.ShowDialog();
+                frm別名保存 frm別名保存 = new frm別名保存();
+                frm別名保存.ShowDialog();
                 frm食品一覧_Activated(sender, e);
             }
             aCn.Close();
@@ -555,27 +554,27 @@ namespace 食品成分表
 
                 frmMain.pv状況_メッセージ = "食品順序変更前";
                 OleDbDataAdapter dataAdapter = new OleDbDataAdapter("SELECT * FROM メッセージ_使用法 WHERE 状況 = '食品順序変更前'", aCn);
-                DataSet ds8 = new DataSet("メッセージ_使用法");
-                dataAdapter.Fill(ds8, "メッセージ_使用法");
-                DataTable dt8 = ds8.Tables["メッセージ_使用法"];
+                DataSet ds = new DataSet("メッセージ_使用法");
+                dataAdapter.Fill(ds, "メッセージ_使用法");
+                DataTable dt = ds.Tables["メッセージ_使用法"];
 
-                if (dt8.Rows[0]["継続"].ToString() == "Yes")
+                if (dt.Rows[0]["継続"].ToString() == "Yes")
                 {
-                    frmメッセージ_使用法 frm = new frmメッセージ_使用法();
-                    frm.ShowDialog();
+                    frmメッセージ_使用法 frm使用法 = new frmメッセージ_使用法();
+                    frm使用法.ShowDialog();
                 }
 
                 aCn.Close();
-                frm順序変更 frm13 = new frm順序変更();
-                frm13.ShowDialog();
+                frm順序変更 frm順序変更 = new frm順序変更();
+                frm順序変更.ShowDialog();
             }
         }
 
         private void btn使用法_Click(object sender, EventArgs e)
         {
             frmMain.pv状況_メッセージ = "食品編集時";
-            frmメッセージ_処理説明 frm = new frmメッセージ_処理説明();
-            frm.ShowDialog();
+            frmメッセージ_処理説明 frm処理説明 = new frmメッセージ_処理説明();
+            frm処理説明.ShowDialog();
         }
 
         private void btn閉_Click(object sender, EventArgs e)
