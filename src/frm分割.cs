@@ -99,7 +99,7 @@ namespace 食品成分表
 
         private void sr食品名表示(int FROM)
         {
-            int I;
+            int intID;
             for (int i = 1; i <= 45; i++)
             {
                 btn主[i].BackColor = Color.FromArgb(244, 255, 244);
@@ -136,13 +136,13 @@ namespace 食品成分表
                 // The set string starts with "/", so field 1 is empty and item n is field n+1; the
                 // "(i + 1) - 1" gives int開始N + i, which is item number int開始N + i - 1 read one
                 // field further on.
-                I = Convert.ToInt32(frmMain.FnPickUp(frmMain.pv被選択食品s, "/", int開始N + (i + 1) - 1));
-                string strB1 = frmMain.pv食品名[I, 0];
-                btn主[i].Text = frmMain.pv食品名[I, 0];
-                btn主[i].Tag = I.ToString();
+                intID = Convert.ToInt32(frmMain.FnPickUp(frmMain.pv被選択食品s, "/", int開始N + (i + 1) - 1));
+                string str名称 = frmMain.pv食品名[intID, 0];
+                btn主[i].Text = frmMain.pv食品名[intID, 0];
+                btn主[i].Tag = intID.ToString();
                 btn主[i].Visible = true;
                 lbl副[i].Visible = true;
-                toolTip1.SetToolTip(btn主[i], strB1);
+                toolTip1.SetToolTip(btn主[i], str名称);
 
             }
 
@@ -161,7 +161,7 @@ namespace 食品成分表
 
         private void sr成分名表示(int FROM)
         {
-            int I;
+            int intID;
             for (int i = 1; i <= 45; i++)
             {
                 btn主[i].BackColor = Color.FromArgb(244, 255, 244);
@@ -193,13 +193,13 @@ namespace 食品成分表
             lbl候補数.Text = int開始N.ToString() + "～" + (int開始N + int表示数 - 1).ToString() + " / " + frmMain.pv被選択成分数.ToString();
             for (int i = 1; i <= int表示数; i++)
             {
-                I = Convert.ToInt32(frmMain.FnPickUp(frmMain.pv被選択成分s, "/", int開始N + (i + 1) - 1));
-                string strB1 = frmMain.pv成分名[I, 3];
-                btn主[i].Text = frmMain.pv成分名[I, 3];
-                btn主[i].Tag = I.ToString();
+                intID = Convert.ToInt32(frmMain.FnPickUp(frmMain.pv被選択成分s, "/", int開始N + (i + 1) - 1));
+                string str名称 = frmMain.pv成分名[intID, 3];
+                btn主[i].Text = frmMain.pv成分名[intID, 3];
+                btn主[i].Tag = intID.ToString();
                 btn主[i].Visible = true;
                 lbl副[i].Visible = true;
-                toolTip1.SetToolTip(btn主[i], strB1);
+                toolTip1.SetToolTip(btn主[i], str名称);
 
             }
 
@@ -313,10 +313,10 @@ namespace 食品成分表
                 }
                 else
                 {
-                    DialogResult R1 = MessageBox.Show("既に分割位置が別に指定されています" + "\r\n\r\n" +
+                    DialogResult aDR = MessageBox.Show("既に分割位置が別に指定されています" + "\r\n\r\n" +
                     "この場所を 新しく分割点に設定しますか ?", "", MessageBoxButtons.OKCancel, MessageBoxIcon.None,
                     MessageBoxDefaultButton.Button1);
-                    if (R1 == DialogResult.Cancel)
+                    if (aDR == DialogResult.Cancel)
                     {
                         return;
                     }
@@ -359,35 +359,35 @@ namespace 食品成分表
 
         private void lbl分割_Click(object sender, EventArgs e)
         {
-            string str食品_1;
-            string str食品_2;
-            str食品_1 = "/";
-            str食品_2 = "/";
-            string strA1;
-            int P1;
+            string str前半s;
+            string str後半s;
+            str前半s = "/";
+            str後半s = "/";
+            string str分割元s;
+            int int項目数;
 
-            int I;
+            int intID;
             string str保存テーブル名; string str保存フィールド名;
             string strセット名;
 
             if (frmMain.pv食品or成分 == "食品")
             {
                 strセット名 = frmMain.pv食品セット名;
-                strA1 = frmMain.pv被選択食品s;
+                str分割元s = frmMain.pv被選択食品s;
                 str保存テーブル名 = "食品セット";
                 str保存フィールド名 = "表示食品s";
             }
             else
             {
                 strセット名 = frmMain.pv成分セット名;
-                strA1 = frmMain.pv被選択成分s;
+                str分割元s = frmMain.pv被選択成分s;
                 str保存テーブル名 = "成分セット";
                 str保存フィールド名 = "表示成分s";
             }
-            // P1 is the item count of the set, worked out the same way as on load.
-            P1 = frmMain.Fn個数(strA1, "/") - 1;
+            // The item count of the set, worked out the same way as on load.
+            int項目数 = frmMain.Fn個数(str分割元s, "/") - 1;
 
-            DialogResult R1 = MessageBox.Show("指定された位置で分割します" + "\r\n\r\n" +
+            DialogResult aDR = MessageBox.Show("指定された位置で分割します" + "\r\n\r\n" +
             "分割されたセット:   " + strセット名 + "   は、そのまま残ります" + "\r\n\r\n" +
             "分割後の２つのセットは、各々   " + strセット名 + "_(1)   ,   " + strセット名 + "_(2)   とします" + "\r\n\r\n" +
             "この３つのセットは、あとで、必要に応じて 名称の変更・消去 などを行って下さい" + "\r\n\r\n" +
@@ -398,18 +398,18 @@ namespace 食品成分表
 
                 "", MessageBoxButtons.OKCancel, MessageBoxIcon.None,
                 MessageBoxDefaultButton.Button1);
-            if (R1 == DialogResult.Cancel) return;
+            if (aDR == DialogResult.Cancel) return;
             {
                 for (int i = 1; i <= int分割位置; i++)
                 {
                     // Each half is rebuilt in the same "/a/b/" form as the source, starting from
                     // "/" and ending every item with "/".
-                    str食品_1 = str食品_1 + frmMain.FnPickUp(strA1, "/", i + 1) + "/";
+                    str前半s = str前半s + frmMain.FnPickUp(str分割元s, "/", i + 1) + "/";
                 }
 
-                for (int i = int分割位置 + 1; i <= P1; i++)
+                for (int i = int分割位置 + 1; i <= int項目数; i++)
                 {
-                    str食品_2 = str食品_2 + frmMain.FnPickUp(strA1, "/", i + 1) + "/";
+                    str後半s = str後半s + frmMain.FnPickUp(str分割元s, "/", i + 1) + "/";
                 }
 
 
@@ -433,18 +433,18 @@ namespace 食品成分表
                     DataRow dr保存 = tbl保存.NewRow();
                     // Fn最大ID reads the stored table, which does not yet hold the rows just added
                     // in memory, so adding i keeps the two IDs apart.
-                    I = Fn最大ID(str保存テーブル名) + i;
-                    dr保存["ID"] = I;
+                    intID = Fn最大ID(str保存テーブル名) + i;
+                    dr保存["ID"] = intID;
                     if (i == 1)
                     {
                         dr保存["セット名"] = strセット名 + "_(1)";
-                        dr保存["" + str保存フィールド名 + ""] = str食品_1;
+                        dr保存[str保存フィールド名] = str前半s;
 
                     }
                     else
                     {
                         dr保存["セット名"] = strセット名 + "_(2)";
-                        dr保存["" + str保存フィールド名 + ""] = str食品_2;
+                        dr保存[str保存フィールド名] = str後半s;
                     }
                     tbl保存.Rows.Add(dr保存);
                 }

@@ -18,26 +18,26 @@ namespace 食品成分表
         private void frm表示_Load(object sender, EventArgs e)
         {
 
-            string Fカ情 = "";
+            string strXYWH = "";
 
             LocalCn.ConnectionString = frmMain.str接続文字列 + "食品.mdb";
             LocalCn.Open();
-            System.Data.OleDb.OleDbDataAdapter da10;
-            DataSet DS10 = new DataSet("フォーム");
+            System.Data.OleDb.OleDbDataAdapter da;
+            DataSet ds = new DataSet("フォーム");
 
-            da10 = new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm表示'", LocalCn);
-            da10.Fill(DS10, "フォーム");
-            DataTable DT10 = DS10.Tables["フォーム"];
+            da = new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm表示'", LocalCn);
+            da.Fill(ds, "フォーム");
+            DataTable dt = ds.Tables["フォーム"];
 
             // When no saved row exists, Rows[0] throws and the default position and size are used
             // instead.
-            try { Fカ情 = DT10.Rows[0]["XYWH"].ToString(); } catch { Fカ情 = "100/100/705/280"; }
+            try { strXYWH = dt.Rows[0]["XYWH"].ToString(); } catch { strXYWH = "100/100/705/280"; }
 
 
-            this.Left = Convert.ToInt32(frmMain.FnPickUp(Fカ情, "/", 1));
-            this.Top = Convert.ToInt32(frmMain.FnPickUp(Fカ情, "/", 2));
-            this.Width = Convert.ToInt32(frmMain.FnPickUp(Fカ情, "/", 3));
-            this.Height = Convert.ToInt32(frmMain.FnPickUp(Fカ情, "/", 4));
+            this.Left = Convert.ToInt32(frmMain.FnPickUp(strXYWH, "/", 1));
+            this.Top = Convert.ToInt32(frmMain.FnPickUp(strXYWH, "/", 2));
+            this.Width = Convert.ToInt32(frmMain.FnPickUp(strXYWH, "/", 3));
+            this.Height = Convert.ToInt32(frmMain.FnPickUp(strXYWH, "/", 4));
 
 
             lbl表示.Text = frmMain.pv表示;
@@ -49,32 +49,32 @@ namespace 食品成分表
         private void frm表示_FormClosing(object sender, FormClosingEventArgs e)
         {
 
-            string m情報;
+            string strXYWH;
 
             // Only the position is saved. Width and height are always written as 705 and 280, so a
             // form at 120,80 stores "120/80/705/280".
-            m情報 = Left.ToString() + "/" + Top.ToString() + "/705/280";
+            strXYWH = Left.ToString() + "/" + Top.ToString() + "/705/280";
 
             LocalCn.ConnectionString = frmMain.str接続文字列 + "食品.mdb";
             LocalCn.Open();
 
-            System.Data.OleDb.OleDbCommandBuilder cb3;
-            System.Data.OleDb.OleDbDataAdapter da3;
-            DataSet DS3 = new DataSet("フォーム");
+            System.Data.OleDb.OleDbCommandBuilder cb;
+            System.Data.OleDb.OleDbDataAdapter da;
+            DataSet ds = new DataSet("フォーム");
 
-            da3 = new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm表示'", LocalCn);
-            da3.Fill(DS3, "フォーム");
-            DataTable DT3 = DS3.Tables["フォーム"];
+            da = new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM フォーム WHERE フォーム名 = 'frm表示'", LocalCn);
+            da.Fill(ds, "フォーム");
+            DataTable dt = ds.Tables["フォーム"];
 
             try
             {
                 // When no saved row exists, this throws and only the message is shown.
-                DT3.Rows[0]["XYWH"] = m情報;
+                dt.Rows[0]["XYWH"] = strXYWH;
 
                 // The builder supplies the UPDATE command that Update needs. Without it the
                 // changed row cannot be written back.
-                cb3 = new System.Data.OleDb.OleDbCommandBuilder(da3);
-                da3.Update(DS3, "フォーム");
+                cb = new System.Data.OleDb.OleDbCommandBuilder(da);
+                da.Update(ds, "フォーム");
             }
             catch
             { MessageBox.Show("このフォームの位置情報を保存できませんでした"); }

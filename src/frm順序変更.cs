@@ -291,7 +291,7 @@ namespace 食品成分表
         /// Sets bln食品群順 to true only if the food numbers never decrease from one entry to the next.
         /// An empty or one-entry list counts as already ordered.
         /// </summary>
-        private void sr食品群順１()
+        private void sr食品群順確認()
         {
             bln食品群順 = true;
             String aC1, aC2;
@@ -314,7 +314,7 @@ namespace 食品成分表
         /// is what the time estimate in lbl一括順序変更_Click is scaled to. It rebuilds the list in the
         /// same "/a/b/" form and leaves the count unchanged.
         /// </summary>
-        private void sr食品群順２()
+        private void sr食品群順並替()
         {
             int[] a = new int[frmMain.pv選択中食品数 + 1];
             int tmp;
@@ -556,7 +556,7 @@ namespace 食品成分表
 
         private void lbl一括順序変更_Click(object sender, System.EventArgs e)
         {
-            sr食品群順１();
+            sr食品群順確認();
             if (bln食品群順 == true)
             {
                 MessageBox.Show("すでに食品群の順番に並んでいますので、処理は行いません");
@@ -578,7 +578,7 @@ namespace 食品成分表
 
             // Sorting and saving happen at once, with no separate save click, so lbl順序変更保存 is left
             // unchanged here.
-            sr食品群順２();
+            sr食品群順並替();
             sr食品名表示(1);
 
             aCn.ConnectionString = str接続文字列 + @"食品.mdb";    // 接続子オブジェクトの初期化

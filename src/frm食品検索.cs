@@ -1,11 +1,8 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using System.Data.SqlClient;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
-using 食品成分表;
 
 namespace 食品成分表
 {
