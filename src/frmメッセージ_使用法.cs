@@ -134,11 +134,11 @@ namespace 食品成分表
             // The hint is shown only while 継続 is "Yes". The list form opens either way.
             if (dt.Rows[0]["継続"].ToString() == "Yes")
             {
-                frmメッセージ_使用法 f = new frmメッセージ_使用法();
-                f.ShowDialog();
+                frmメッセージ_使用法 frm使用法 = new frmメッセージ_使用法();
+                frm使用法.ShowDialog();
             }
-            frm食品一覧 f2 = new frm食品一覧();
-            f2.ShowDialog();
+            frm食品一覧 frm食品一覧 = new frm食品一覧();
+            frm食品一覧.ShowDialog();
             cn.Close();
         }
 
